@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace AppShopingCart.Controls
+{
+    public class CustomWebView : WebView
+    {
+        public CustomWebView()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace AppShopingCart.Controls
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class InOfferView : ContentView
+    {
+        public InOfferView()
+        {
+            InitializeComponent();
+        }
+    }
+}

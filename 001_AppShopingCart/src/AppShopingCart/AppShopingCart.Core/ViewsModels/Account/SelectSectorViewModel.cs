@@ -1,0 +1,59 @@
+using AppShopingCart.Core.Models.Setting;
+using AppShopingCart.Core.Services;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+using System;
+using System.Collections.Generic;
+using System.Reactive;
+using System.Reactive.Linq;
+using System.Reactive.Subjects;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace AppShopingCart
+{
+  public class SelectSectorViewModel : BaseViewModel
+  {
+    private readonly IAccountService _accountService;
+
+    [Reactive]
+    public CustomObservableCollection<Sector> Items { get; set; }
+    [Reactive]
+    public string Search { get; set; }
+    public ReactiveCommand<string, Unit> GetDataCommand { get; set; }
+
+    [Reactive]
+    public string stateId { get; set; }
+
+    public SelectSectorViewModel(IAccountService accountService)
+    {
+      _accountService = accountService;
+      Items = new CustomObservableCollection<Sector>();
+
+
+      GetDataCommand = ReactiveCommand.CreateFromTask<string, Unit>(GetData);
+      this.WhenAnyValue(x => x.Search)
+          .Throttle(TimeSpan.FromSeconds(.5))
+          .Do(x =>
+          {
+            Items.Clear();
+          })
+          .ObserveOn(RxApp.MainThreadScheduler)
+          .InvokeCommand(GetDataCommand);
+    }
+
+    protected override void OnNavigatedTo(Utils.Parameters parameters)
+    {
+      stateId = Utils.ParametersHelper.Get<string>(Parameters, "stateId", null);
+    }
+
+    private async Task<Unit> GetData(string searchparams, CancellationToken ct)
+    {
+      Task<IEnumerable<Sector>> task = _accountService.GetSectors(stateId, searchparams, ct);
+      IEnumerable<Sector> obj = await this.DoRun(() => task);
+
+      Items.AddRange(obj);
+      return Unit.Default;
+    }
+  }
+}

@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace AppShopingCart
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppShopingCart.Home {
+    public class Gondola {
+        public Gondola() {
+        }
+    }
+}

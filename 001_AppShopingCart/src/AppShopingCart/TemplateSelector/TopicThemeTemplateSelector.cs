@@ -1,0 +1,6 @@
+namespace AppShopingCart.TemplateSelector
+{
+    public class TopicThemeTemplateSelector : ProductTopicItemTemplateSelector
+    {
+    }
+}

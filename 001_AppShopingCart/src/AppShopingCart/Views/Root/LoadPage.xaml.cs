@@ -1,0 +1,28 @@
+using System;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using System.Reactive.Linq;
+using AppShopingCart.Core.Services;
+
+namespace AppShopingCart.Views.Root
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class LoadPage : ContentPage
+    {
+        public LoadPage()
+        {
+            InitializeComponent();
+        }
+
+        protected override async void OnAppearing()
+        {
+            base.OnAppearing();
+            await LocatorService.GetSession()?.RefreshLogin();
+
+            (Application.Current as App)?.GoToMainPage();
+        }
+
+
+    }
+
+}

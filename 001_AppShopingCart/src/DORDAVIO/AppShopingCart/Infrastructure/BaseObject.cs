@@ -1,0 +1,10 @@
+using ReactiveUI;
+
+
+namespace AppShopingCart
+{
+    public abstract class BaseObject : ReactiveObject
+    {
+        protected BaseObject() { }
+    }
+}

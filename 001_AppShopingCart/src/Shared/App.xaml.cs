@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace AppShopingCart
+{
+    public partial class App : Application
+    {
+        public App()
+        {
+            InitializeComponent();
+        }
+    }
+}

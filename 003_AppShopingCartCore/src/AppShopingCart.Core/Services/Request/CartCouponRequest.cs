@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace AppShopingCart.Core.Services.Request
+{
+    public class CartCouponRequest
+    {
+        [JsonProperty("coupon")]
+        public string Coupon { get; set; }
+    }
+}

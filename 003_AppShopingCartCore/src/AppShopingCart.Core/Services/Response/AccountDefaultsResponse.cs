@@ -1,0 +1,6 @@
+namespace AppShopingCart.Core.Services.Response
+{
+    public class AccountDefaultsResponse
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace AppShopingCart.Core.Services.Response
+{
+    public class AccountCancelationResposne : BaseResponse
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+using AppShopingCart.Core.Services.Dto;
+
+namespace AppShopingCart.Core.Services.Response
+{
+    class AccountResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace AppShopingCart.Core.Services
+{
+    public interface IEnvironmentService
+    {
+        string GetServerUrl();
+        string GetEnvironment();
+        string GetSiteUrl();
+    }
+}

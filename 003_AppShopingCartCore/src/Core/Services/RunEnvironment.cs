@@ -1,0 +1,7 @@
+namespace AppShopingCart.Core.Services
+{
+    public enum  RunEnvironment
+    {
+        Development, QA, Production
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppShopingCart.Core.Services.Dto
+{
+    public class StoreDto
+    {
+    }
+}

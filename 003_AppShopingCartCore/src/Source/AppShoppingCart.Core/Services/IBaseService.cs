@@ -1,0 +1,8 @@
+namespace AppShopingCart.Core.Services
+{
+    public interface IBaseService
+    {
+        bool IsConnectedToInternet { get; }
+
+    }
+}
