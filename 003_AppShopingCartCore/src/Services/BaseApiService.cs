@@ -1,6 +1,5 @@
 using AppShopingCart.Core.Exceptions;
 using AppShopingCart.Core.Extensions;
-using AppShopingCart.Core.Models.Kart;
 using AppShopingCart.Core.Models.Product;
 using AppShopingCart.Core.Services.Dto;
 using Newtonsoft.Json;

@@ -1,8 +1,6 @@
 using AppShopingCart.Core.Exceptions;
 using AppShopingCart.Core.Extensions;
-using AppShopingCart.Core.Hypermedia;
 using AppShopingCart.Core.Models.Account;
-using AppShopingCart.Core.Models.Kart;
 using AppShopingCart.Core.Services.Dto;
 using AppShopingCart.Core.Services.Request;
 using AppShopingCart.Core.Services.Response;

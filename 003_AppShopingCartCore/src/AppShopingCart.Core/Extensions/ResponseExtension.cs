@@ -5,10 +5,13 @@ namespace AppShopingCart.Core.Extensions
 {
     public static class ResponseExtension
     {
-        public static void ValidateResponse(this BaseResponse response, bool ignoreErrors = false)
+        public static void ValidateResponse(this BaseResponse response, bool ignoreErrors = false, bool throwInternetError = true)
         {
             if (ignoreErrors)
                 return;
+
+            if (response == null && !throwInternetError)
+                throw new NotConnectedToInternetException(false);
 
             if (response == null)
                 throw new System.Exception("ValidateResponse() Received null Response object.");

@@ -1,6 +1,5 @@
 using AppShopingCart.Core.Extensions;
 using AppShopingCart.Core.Services.Dto;
-using AppShopingCart.Core.Services.Interfaces;
 using Newtonsoft.Json;
 
 namespace AppShopingCart.Core.Models.Setting

@@ -30,7 +30,7 @@ namespace AppShopingCart.Core.Services
         public AccountService(IEnvironmentService environmentService,
             IDeviceService deviceService,
             ISessionService sessionService) : base(deviceService,
-             sessionService)
+             sessionService, null)
         {
             _client.BaseAddress = new Uri(environmentService.GetServerUrl());
             _accountApi = RestService.For<IAccountApi>(_client, new RefitSettings { ContentSerializer = new NewtonsoftJsonContentSerializer() });

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using AppShopingCart.Core.Extensions;
 using AppShopingCart.Core.Models.Cart;
 using AppShopingCart.Core.Models.Setting;
-using AppShopingCart.Core.Settings;
 using AppShopingCart.Core.Services.Dto;
 using AppShopingCart.Core.Services.Request;
 using AppShopingCart.Core.Services.Response;

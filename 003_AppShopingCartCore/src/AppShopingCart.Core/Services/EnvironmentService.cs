@@ -31,6 +31,9 @@ namespace AppShopingCart.Core.Services
                     break;
             }
 
+            // Settings of this machine: they point the app at another server and site (DESIGN §4).
+            _serverUrl = System.Environment.GetEnvironmentVariable("SHOP_API_URL") ?? _serverUrl;
+            _siteUrl = System.Environment.GetEnvironmentVariable("SHOP_SITE_URL") ?? _siteUrl;
         }
 
         public string GetServerUrl()

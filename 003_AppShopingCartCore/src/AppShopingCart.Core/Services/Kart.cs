@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reactive;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using AppShopingCart.Core.Models.Account;
 using AppShopingCart.Core.Models.Cart;
@@ -51,6 +55,18 @@ namespace AppShopingCart.Core.Services
                 cart.CurrentAmount = amount;
                 CurrentCart.OnNext(cart);
             }
+        }
+
+        public IObservable<Unit> RefreshCartProducts(IList<Product> products)
+        {
+            var items = CurrentCart.Value?.Items ?? new List<CartItem>();
+            foreach (var product in products)
+            {
+                var item = items.FirstOrDefault(i => i.ProductId == product.ProductId);
+                product.InCart = item?.InCart ?? 0;
+                product.CartId = item?.CartId;
+            }
+            return Observable.Return(Unit.Default);
         }
 
         public void ClearTimeSlot() => CheckoutTimeSlot.OnNext(null);

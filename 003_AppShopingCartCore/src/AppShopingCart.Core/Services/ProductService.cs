@@ -8,7 +8,6 @@ using AppShopingCart.Core.Extensions;
 using AppShopingCart.Core.Models.Product;
 using AppShopingCart.Core.Services.Dto;
 using AppShopingCart.Core.Services.Response;
-using AppShopingCart.Core.Services.Services;
 using Refit;
 
 namespace AppShopingCart.Core.Services

@@ -3,7 +3,6 @@ using AppShopingCart.Core.Models.Cart;
 using AppShopingCart.Core.Models.Order;
 using AppShopingCart.Core.Models.Product;
 using AppShopingCart.Core.Models.Setting;
-using AppShopingCart.Core.Models.Store;
 using AppShopingCart.Core.Models.Stores;
 using AppShopingCart.Core.Services.Request;
 using AppShopingCart.Core.Services.Response;

@@ -1,5 +1,4 @@
 using AppShopingCart.Core.Models.Product;
-using AppShopingCart.Core.Request;
 using AppShopingCart.Core.Services.Response;
 using System.Collections.Generic;
 using System.Threading;
