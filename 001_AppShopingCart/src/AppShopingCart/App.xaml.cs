@@ -13,7 +13,7 @@ namespace AppShopingCart
         public App()
         {
             InitializeComponent();
-            _environment = RunEnvironment.Prod;
+            _environment = RunEnvironment.Production;
             AppBoostrapper.Current.Run(_environment);
 
             MainPage = new Views.Root.LoadPage();
@@ -91,7 +91,7 @@ namespace AppShopingCart
             try
             {
                 Microsoft.AppCenter.AppCenter.SetUserId(DependencyService.Get<Services.Interfaces.IGetDeviceInfo>().GetDeviceID());
-                Microsoft.AppCenter.AppCenter.Start("android=" + AppShopingCart.Models.Constants.appcenter_droid + ";ios=" + AppShopingCart.Models.Constants.appcenter_ios,
+                Microsoft.AppCenter.AppCenter.Start("android=" + AppShoppingCart.Models.Constants.appcenter_droid + ";ios=" + AppShoppingCart.Models.Constants.appcenter_ios,
                         typeof(Microsoft.AppCenter.Analytics.Analytics), typeof(Microsoft.AppCenter.Crashes.Crashes));
             }
             catch (Exception)

@@ -111,7 +111,7 @@ namespace AppShopingCart.Account {
           if (response != null && !response.Error) {
             Dialog.ShowToast(response.Message);
 
-            this.SendToBus(new RegisterSuccessfully());
+            this.SendToBus(this, new RegisterSuccessfully());
             await Application.Current.MainPage.Navigation.PopModalAsync();
           }
         } catch (Exception) {

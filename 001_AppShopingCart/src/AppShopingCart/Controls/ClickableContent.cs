@@ -32,6 +32,8 @@ namespace AppShopingCart.Controls
                 null
                 );
 
+        public event System.EventHandler Clicked;
+
         public ClickableContent()
         {
             GestureRecognizers.Add(new TapGestureRecognizer()
@@ -39,6 +41,7 @@ namespace AppShopingCart.Controls
                 Command = new Command((args) =>
                 {
                     Command?.Execute(CommandParams);                    
+                    Clicked?.Invoke(this, System.EventArgs.Empty);
                 })
             });
         }

@@ -1428,5 +1428,29 @@ namespace AppShopingCart.Resources {
                 return ResourceManager.GetString("txt_cash_monto_placeholder", resourceCulture);
             }
         }
+        
+        internal static string FooterForgotPasswordText {
+            get {
+                return ResourceManager.GetString("FooterForgotPasswordText", resourceCulture);
+            }
+        }
+
+        internal static string LanguageTextSinImagenes {
+            get {
+                return ResourceManager.GetString("LanguageTextSinImagenes", resourceCulture);
+            }
+        }
+
+        internal static string MapNavigateTxt {
+            get {
+                return ResourceManager.GetString("MapNavigateTxt", resourceCulture);
+            }
+        }
+
+        internal static string NoDataText {
+            get {
+                return ResourceManager.GetString("NoDataText", resourceCulture);
+            }
+        }
     }
 }

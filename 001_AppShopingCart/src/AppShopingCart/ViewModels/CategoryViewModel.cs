@@ -61,7 +61,7 @@ namespace AppShopingCart
                     return;
                 }
                 Page = 1;
-                var category = await this.DoRun(() => _productService.GetCategory(categoryId, Page, sortyBy: SortedByIndex + 1));
+                var category = await this.DoRun(() => _productService.GetCategory(categoryId, Page, sortedBy: SortedByIndex + 1));
                 ProductCollection.Clear();
                 ProductCollection.AddRange(ConvertData(category.Products));
                 ItemCountString = category.ItemCount + " " + Articulos;

@@ -67,7 +67,7 @@ namespace AppShopingCart
                           { "error", "NA" },
                           { "sfid", user.SalesforceCustomerId }
                         });
-                    this.SendToBus(new LoginSuccessfullMessage());
+                    this.SendToBus(this, new LoginSuccessfullMessage());
                 }
 
             }

@@ -196,7 +196,7 @@ namespace AppShopingCart
                     FirebaseAnalytics.SetUserProperty("gender", this.gender_SelectedItem?.CODE);
                     FirebaseAnalytics.SetUserProperty("provincia", this.states_SelectedItem?.Id);
                     FirebaseAnalytics.SetUserProperty("sector", this.SelectedNeighborhood?.Id);
-                    this.SendToBus(new RegisterSuccessfully());
+                    this.SendToBus(this, new RegisterSuccessfully());
                 }
 
 

@@ -52,7 +52,7 @@ namespace AppShopingCart.Views.Account
         {
             await Navigation.PopModalAsync();
 
-            (Application.Current as App)?.GoToRoot();
+            (Xamarin.Forms.Application.Current as App)?.GoToRoot();
         }
     }
 }

@@ -10,7 +10,7 @@ using AdvanceMenu;
 
 namespace AppShopingCart.Account
 {
-  [XamlCompilation(XamlCompilationOptions.Compile)]
+  //[XamlCompilation(XamlCompilationOptions.Compile)]
   public partial class ProfileEditPage : ContentPage, IPage
   {
 

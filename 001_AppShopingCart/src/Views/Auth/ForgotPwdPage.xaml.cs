@@ -1,3 +1,4 @@
+using Splat;
 using AppShopingCart.Messages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -115,7 +115,7 @@ namespace AppShopingCart.Shop
 
             this.WhenAnyValue(a => a.ShippingRateType)
                 .Select(x => string.Equals(x?.Trim(), "DE", StringComparison.InvariantCultureIgnoreCase))
-                .ToProperty(this, x => x.IsExpress, out isExpress, false);
+                .ToProperty(this, x => x.IsExpress, out isExpress, initialValue: false);
 
             Checkout = dto;
             Distributionid1 = dto.Distributionid1;

@@ -43,30 +43,30 @@ namespace Com.Salesforce.Marketingcloud.Messages.Inbox
         {
         }
 
-        string CallString(string id)
+        unsafe string CallString(string id)
         {
             var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod(id, this, null);
             return JNIEnv.GetString(result.Handle, JniHandleOwnership.TransferLocalRef);
         }
 
-        bool CallBoolean(string id)
+        unsafe bool CallBoolean(string id)
         {
             return _members.InstanceMethods.InvokeNonvirtualBooleanMethod(id, this, null);
         }
 
-        Java.Util.Date CallDate(string id)
+        unsafe Java.Util.Date CallDate(string id)
         {
             var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod(id, this, null);
             return Java.Lang.Object.GetObject<Java.Util.Date>(result.Handle, JniHandleOwnership.TransferLocalRef);
         }
 
-        IDictionary<string, string> CallMap(string id)
+        unsafe IDictionary<string, string> CallMap(string id)
         {
             var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod(id, this, null);
             return JavaDictionary<string, string>.FromJniHandle(result.Handle, JniHandleOwnership.TransferLocalRef);
         }
 
-        InboxMessage.Media CallMedia(string id)
+        unsafe InboxMessage.Media CallMedia(string id)
         {
             var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod(id, this, null);
             return Java.Lang.Object.GetObject<InboxMessage.Media>(result.Handle, JniHandleOwnership.TransferLocalRef);
@@ -470,7 +470,7 @@ namespace Com.Salesforce.Marketingcloud.Messages.Inbox
             {
             }
 
-            string CallString(string id)
+            unsafe string CallString(string id)
             {
                 var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod(id, this, null);
                 return JNIEnv.GetString(result.Handle, JniHandleOwnership.TransferLocalRef);

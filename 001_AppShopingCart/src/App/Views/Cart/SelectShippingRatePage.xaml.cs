@@ -71,7 +71,7 @@ namespace AppShopingCart.Shop
 
         protected async override void OnAppearing()
         {
-            await ViewModel.Init();
+            await ViewModel.OnAppearing();
             base.OnAppearing();
         }
         void btn_add_address_Clicked(System.Object sender, System.EventArgs e)

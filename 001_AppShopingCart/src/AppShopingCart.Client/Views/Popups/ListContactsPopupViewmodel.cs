@@ -35,6 +35,16 @@ namespace AppShopingCart.Views.Popups
         public ReactiveCommand<SelectItemObject, Unit> ContactSelectedCommand { get; set; }
 
         public IObservable<ShippingRateCurrent> ShippingRateSelected => _ShippingRateSelectedSubject.AsObservable();
+
+        public ListContactsPopupViewmodel(ICartService cartService)
+        {
+            _cartService = cartService;
+            _ShippingRateSelectedSubject = new Subject<ShippingRateCurrent>();
+            ListContacts = new CustomObservableCollection<SelectItemObject>();
+            SavePickupCommand = ReactiveCommand.CreateFromTask(SavePickupTask);
+            LoadCommand = ReactiveCommand.CreateFromTask(LoadTask);
+            ContactSelectedCommand = ReactiveCommand.Create<SelectItemObject>(ContactSelectedObservable);
+        }
     
 
         protected override void OnNavigatedTo(Parameters parameters)

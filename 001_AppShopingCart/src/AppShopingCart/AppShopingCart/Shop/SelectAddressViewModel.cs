@@ -45,6 +45,17 @@ namespace AppShopingCart.Shop
         Subject<ShippingRateCurrent> _ShippingRateSelectedSubject;
 
         public IObservable<ShippingRateCurrent> ShippingRateSelected => _ShippingRateSelectedSubject.AsObservable();
+
+        public SelectAddressViewModel(IAccountService accountService, ICartService cartService)
+        {
+            _accountService = accountService;
+            _cartService = cartService;
+            _ShippingRateSelectedSubject = new Subject<ShippingRateCurrent>();
+            LoadCommand = ReactiveCommand.CreateFromTask(LoadTask);
+            AddressSelectedCommand = ReactiveCommand.Create<SelectItemObject>(AddressdSelectedObservable);
+            SaveDeliveryCommand = ReactiveCommand.CreateFromTask(SaveDeliveryTask);
+        }
+
         public override void LoadOnce()
         {
             base.LoadOnce();

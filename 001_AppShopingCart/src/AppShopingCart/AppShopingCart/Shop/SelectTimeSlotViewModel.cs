@@ -57,6 +57,21 @@ namespace AppShopingCart.Shop
         string ShippingRateId { get; set; }
         string LocationId { get; set; }
 
+        public SelectTimeSlotViewModel(IAccountService accountService, ICartService cartService)
+        {
+            _accountService = accountService;
+            _cartService = cartService;
+            _TimeSlotSelectedSubject = new Subject<TimeSlot>();
+            ListDateSlots = new CustomObservableCollection<GenericItem>();
+            ListTimeSlots = new CustomObservableCollection<SelectItemObject>();
+            LoadTimeSlotCommand = ReactiveCommand.CreateFromTask(LoadTimeSlotTask);
+            LoadDateSlotCommand = ReactiveCommand.CreateFromTask(LoadDateSlotTask);
+            TimeSlotSelectedCommand = ReactiveCommand.Create<SelectItemObject>(ItemSelectedTask);
+            SaveTimeSlotCommand = ReactiveCommand.Create(SaveTask);
+            this.WhenAnyValue(x => x.dateSlotSelectedItem).Where(x => x != null).Select(_ => Unit.Default).InvokeCommand(LoadTimeSlotCommand);
+        }
+
+
         void ItemSelectedTask(SelectItemObject ItemObject)
         {
             try

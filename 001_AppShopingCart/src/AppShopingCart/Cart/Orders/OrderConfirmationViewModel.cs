@@ -24,6 +24,14 @@ namespace AppShopingCart.Views.Orders
        
 
         public IObservable<OrderAction> OrderSelected => _OrderSelectedSubject.AsObservable();
+
+        public OrderConfirmationViewModel(ICartService cartService)
+        {
+            _cartService = cartService;
+            _OrderSelectedSubject = new Subject<OrderAction>();
+            Orders = new CustomObservableCollection<ConfirmationOrder>();
+            ViewPayOrderCommand = new Xamarin.Forms.Command<string>(PayOrder);
+        }
         
         private void AccionTask(string OrderId, string page, CancellationToken ct)
         {

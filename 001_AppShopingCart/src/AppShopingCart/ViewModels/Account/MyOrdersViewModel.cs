@@ -58,6 +58,24 @@ namespace AppShopingCart
             get { return _OrderSelectedSubject.AsObservable(); }
         }
 
+        public MyOrdersViewModel(IAccountService accountService, ICartService cartService, IKart kart)
+        {
+            _acountService = accountService;
+            _cartService = cartService;
+            _kart = kart;
+            _OrderSelectedSubject = new Subject<OrderAction>();
+            MyOrders = new CustomObservableCollection<OrderSummaryItem>();
+            TotalReccord = -1;
+            LoadMyOrdersCommand = ReactiveCommand.CreateFromTask(LoadMyOrdersTask);
+            RefreshCommand = ReactiveCommand.CreateFromTask(LoadMyOrdersTask);
+            AddToCartCommand = new Xamarin.Forms.Command<OrderSummaryItem>(oi => AddToCarTask(oi, CancellationToken.None));
+            ViewDeliveryCommand = new Xamarin.Forms.Command<OrderSummaryItem>(oi => AccionTask(oi, "TrackingPage", CancellationToken.None));
+            ViewVariationCommand = new Xamarin.Forms.Command<OrderSummaryItem>(oi => AccionTask(oi, "VariationPage", CancellationToken.None));
+            ViewModifyCommand = new Xamarin.Forms.Command<OrderSummaryItem>(oi => AccionTask(oi, "ModifyPage", CancellationToken.None));
+            ViewPayOrderCommand = new Xamarin.Forms.Command<OrderSummaryItem>(oi => AccionTask(oi, "PayOrderPage", CancellationToken.None));
+            Session.IsAuthenticated?.Subscribe(a => IsAuthenticated = a);
+        }
+
         #endregion
 
         private void AccionTask(OrderSummaryItem oi, string page, CancellationToken ct)

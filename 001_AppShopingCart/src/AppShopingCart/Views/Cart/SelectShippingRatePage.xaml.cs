@@ -27,6 +27,7 @@ using Xamarin.Forms;
 
 namespace AppShopingCart.Shop
 {
+#if false // the page is App/Views/Cart/SelectShippingRatePage.xaml.cs
     public partial class SelectShippingRatePage : TabbedPage
 	{
 		public SelectShippingRateViewModel ViewModel => BindingContext as SelectShippingRateViewModel;
@@ -38,6 +39,7 @@ namespace AppShopingCart.Shop
             await ViewModel.OnAppearing();
         }
     }
+#endif
 
     public class SelectShippingRateViewModel : BaseViewModel
     {
@@ -75,6 +77,20 @@ namespace AppShopingCart.Shop
         public IObservable<ShippingRateCurrent> ShippingRateSelected => _ShippingRateSelectedSubject.AsObservable();
 
         #endregion
+
+        public SelectShippingRateViewModel(IAccountService accountService, ICartService cartService)
+        {
+            _cartService = cartService;
+            _isExpressDeliveryEnabled = new Subject<bool>();
+            _ShippingRateSelectedSubject = new Subject<ShippingRateCurrent>();
+            DeliveryAddressSelectedCommand = ReactiveCommand.Create<SelectItemObject>(DeliveryAddressdSelectedObservable);
+            ExpressAddressSelectedCommand = ReactiveCommand.Create<SelectItemObject>(ExpressAddressdSelectedObservable);
+            LocationSelectedCommand = ReactiveCommand.Create<SelectItemObject>(LocationSelectedObservable);
+            ContactSelectedCommand = ReactiveCommand.Create<SelectItemObject>(ContactSelectedObservable);
+            SavePickupCommand = ReactiveCommand.CreateFromTask(SavePickupTask);
+            SaveDeliveryCommand = ReactiveCommand.CreateFromTask(SaveDeliveryTask);
+            SaveExpressCommand = ReactiveCommand.Create(SaveExpress);
+        }
         /// <summary>
         /// parametros
         /// </summary>
@@ -271,7 +287,7 @@ namespace AppShopingCart.Shop
         {
             try
             {
-                ShippingRate sp = _sr.ShippingRates.FirstOrDefault(x => x.ShippingRateType.Equals("P"));
+                var sp = _sr.ShippingRates.FirstOrDefault(x => x.ShippingRateType.Equals("P"));
                 Pickup pickup = _sr.Pickup.FirstOrDefault(x => x.Id.Equals(currentPickupId));
                 Location location = _sr.Locations.FirstOrDefault(x => x.LocationId.Equals(currentLocationId));
 
@@ -307,7 +323,7 @@ namespace AppShopingCart.Shop
             try
             {
                 ShippingRateAddress address = _sr.Address.FirstOrDefault(x => x.AddressId.Equals(currentAddressId));
-                ShippingRate s = _sr.ShippingRates.FirstOrDefault(x => x.ShippingRateType.Equals("D"));
+                var s = _sr.ShippingRates.FirstOrDefault(x => x.ShippingRateType.Equals("D"));
 
                 if (null == s)
                 {
@@ -339,7 +355,7 @@ namespace AppShopingCart.Shop
             try
             {
                 ShippingRateAddress address = _sr.Address.FirstOrDefault(x => x.AddressId.Equals(currentExpressAddressId));
-                ShippingRate s = _sr.ShippingRates.FirstOrDefault(x => x.ShippingRateType.Equals("DE"));
+                var s = _sr.ShippingRates.FirstOrDefault(x => x.ShippingRateType.Equals("DE"));
 
                 if (null == s)
                 {

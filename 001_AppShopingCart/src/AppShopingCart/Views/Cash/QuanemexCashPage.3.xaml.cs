@@ -45,11 +45,11 @@ namespace AppShopingCart.Views.Cash
         /// <summary>
         /// The add to cart command
         /// </summary>
-        public ReactiveCommand<Unit, Unit> AddToCartCommand { get; private set; }
+        public ReactiveCommand<Unit, Unit> AddToCartCommand { get; set; }
         /// <summary>
         /// The go to cart command
         /// </summary>
-        public ReactiveCommand<Unit, Unit> GoToCartCommand { get; private set; }
+        public ReactiveCommand<Unit, Unit> GoToCartCommand { get; set; }
 
         readonly ObservableAsPropertyHelper<bool> hasRecipients;
         /// <summary>

@@ -131,7 +131,7 @@ namespace AppShopingCart.Views.Stores
                     AddressTag = address.Tag,
                     AddressName = address.DisplayAddress,
                     AddressSector = address.Sector,
-                    LocationId = Constants.DefaultLocationId,
+                    LocationId = AppShoppingCart.Models.Constants.DefaultLocationId,
                     ShippingRateId = "bf340d1d423c380536d220f1938de4e5",
                     ShippingRate = "Delivery",
                     ShippingRateType = "D"

@@ -113,7 +113,7 @@ namespace AppShopingCart.Views.Stores
                     AddressTag = Address.Tag,
                     AddressName = Address.DisplayAddress,
                     AddressSector = Address.Sector,
-                    LocationId = Constants.DefaultLocationId,
+                    LocationId = AppShoppingCart.Models.Constants.DefaultLocationId,
                     ShippingRateId = "bf340d1d423c380536d220f1938de4e5",// Delivery
                     ShippingRate = "Delivery",
                     ShippingRateType = "DE"

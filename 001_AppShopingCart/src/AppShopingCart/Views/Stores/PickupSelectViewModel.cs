@@ -61,6 +61,17 @@ namespace AppShopingCart.Views.Stores
         #endregion
 
         public IObservable<ShippingRateCurrent> ShippingRateSelected => _shippingRateSelectedSubject.AsObservable();
+
+        public PickupSelectViewModel(IStoreService storeService, ICartService cartService)
+        {
+            _storeService = storeService;
+            _cartService = cartService;
+            _shippingRateSelectedSubject = new Subject<ShippingRateCurrent>();
+            LoadStoresCommand = ReactiveCommand.CreateFromTask(LoadStoresTask);
+            StoreSelectedCommand = ReactiveCommand.Create<string>(id => SelectedPickupAddress = Stores?.FirstOrDefault(s => s.LocationId == id));
+            SavePickupLocationCommand = ReactiveCommand.CreateFromTask(SavePickupLocation);
+            this.WhenAnyValue(x => x.SelectedPickupAddress).Subscribe(OnNewSelectedPickupAddress);
+        }
         
         protected override async void OnNavigatedTo(Utils.Parameters parameters)
         {

@@ -1,3 +1,4 @@
+using Splat;
 using System;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Extensions;

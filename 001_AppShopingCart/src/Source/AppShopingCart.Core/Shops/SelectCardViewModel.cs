@@ -65,6 +65,17 @@ namespace AppShopingCart.Shop
             }
         }
 
+        public SelectCardViewModel(IAccountService accountService, ICartService cartService)
+        {
+            _accountService = accountService;
+            _cartService = cartService;
+            _CreditCardSelectedSubject = new Subject<CreditCard>();
+            CreditCards = new CustomObservableCollection<CreditCardItemObject>();
+            SaveCreditCardCommand = ReactiveCommand.CreateFromTask(SaveCreditCardTask);
+            LoadCommand = ReactiveCommand.CreateFromTask(LoadTask);
+            CreditCardSelectedCommand = ReactiveCommand.Create<CreditCardItemObject>(CreditCardSelectedObservable);
+        }
+
         protected override void OnNavigatedTo(Parameters parameters)
         {
             Id = parameters.Get<string>("ccId", "");

@@ -1,3 +1,4 @@
+using Splat;
 using AppShopingCart.Core.Models.Account;
 using AppShopingCart.Utils;
 using AppShopingCart.Views;

@@ -34,7 +34,7 @@ namespace Com.Salesforce.Marketingcloud.Mellevex.Components.Logging
         protected Logger(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         [Register(".ctor", "()V", "")]
-        public Logger() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe Logger() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             if (Handle != IntPtr.Zero)
                 return;

@@ -385,7 +385,7 @@ namespace AppShopingCart.Shop
                 {
                     await DoRun(() =>
                         _cartService.ChangeShippingRate(src.LocationId, src.PickupId,
-                            src.AddressId, src.ShippingRateType));
+                            src.AddressId, src.ShippingRateType, CancellationToken.None));
                 });
             }
             catch
@@ -407,7 +407,7 @@ namespace AppShopingCart.Shop
                 {
                     await DoRun(() =>
                         _cartService.ChangeShippingRate(CheckoutValue.LocationId, CheckoutValue.PickupId,
-                            CheckoutValue.AddressId, CheckoutValue.ShippingRateType));
+                            CheckoutValue.AddressId, CheckoutValue.ShippingRateType, CancellationToken.None));
                 });
             }
             catch

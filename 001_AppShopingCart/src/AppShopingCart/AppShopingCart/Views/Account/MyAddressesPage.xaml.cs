@@ -1,3 +1,4 @@
+using Splat;
 using AppShopingCart.Core.Models.Account;
 using AppShopingCart.Core.Models.Order;
 using AppShopingCart.Core.ViewModels.Order;
@@ -36,7 +37,7 @@ namespace AppShopingCart.Account
 
         void EditAddressSelected(Core.Models.Account.Address address)
         {
-            Navigation.PushAsync(new AppShopingCart.Views.Account.AddressPage(address));
+            Navigation.PushAsync(new AppShopingCart.Account.AddressPage(address));
         }
 
         protected override async void OnAppearing()
@@ -47,7 +48,7 @@ namespace AppShopingCart.Account
 
         private void btn_add_address_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new AppShopingCart.Views.Account.AddressPage());
+            Navigation.PushAsync(new AppShopingCart.Account.AddressPage());
         }
 
     }

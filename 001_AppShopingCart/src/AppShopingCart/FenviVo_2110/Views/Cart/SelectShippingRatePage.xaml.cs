@@ -25,10 +25,11 @@ using Application = Xamarin.Forms.Application;
 
 namespace AppShopingCart.Shop
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    //[XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SelectShippingRatePage : TabbedPage
     {
 
+#if false // the handlers are in App/Views/Cart/SelectShippingRatePage.xaml.cs
         void btn_add_contact_Clicked(System.Object sender, System.EventArgs e)
         {
             Navigation.PushAsync(new SelectPickupContactPage());
@@ -38,6 +39,7 @@ namespace AppShopingCart.Shop
         {
             Navigation.PushAsync(new SelectDeliveryCustomAddressPage());
         }
+#endif
 
         void InitializeComponent()
         {

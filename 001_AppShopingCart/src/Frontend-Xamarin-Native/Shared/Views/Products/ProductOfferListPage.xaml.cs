@@ -1,3 +1,4 @@
+using Splat;
 using AppShopingCart.Home;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

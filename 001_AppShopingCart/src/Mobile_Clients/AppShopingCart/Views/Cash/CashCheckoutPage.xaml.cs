@@ -9,7 +9,7 @@ using Xamarin.Forms.Xaml;
 
 namespace AppShopingCart.Views.Cash
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    //[XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CashCheckoutPage : ContentPage, IPage
     {
         public CashCheckoutViewModel ViewModel { get; private set; }

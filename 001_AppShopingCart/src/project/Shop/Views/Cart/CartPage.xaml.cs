@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 
 namespace AppShopingCart.Shop
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
+	//[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class CartPage : ContentPage
 	{
 		private void InitializeComponent()
@@ -77,7 +77,7 @@ namespace AppShopingCart.Shop
 			Grid.SetRow(itemsList, 1);
 			itemsList.SetBinding(ListView.ItemsSourceProperty, "Cart.Items");
 			itemsList.SetBinding(IsVisibleProperty, new Binding("TotalReccord", converter: GetResource<IValueConverter>("IntToBooleanDefaultFalse")));
-			itemsList.GroupHeaderTemplate = new DataTemplate(new GroupHeaderTemplateLoader { root = this }.LoadDataTemplate);
+			itemsList.GroupHeaderTemplate = new DataTemplate(new ic { root = this }.LoadDataTemplate);
 
 			var listHeader = new StackLayout
 			{

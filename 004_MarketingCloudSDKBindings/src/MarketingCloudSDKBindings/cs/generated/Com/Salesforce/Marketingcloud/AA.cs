@@ -53,7 +53,7 @@ namespace Com.Salesforce.Marketingcloud
 		internal AA (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	// Metadata.xml XPath constructor reference: path="/api/package[@name='com.salesforce.marketingcloud']/class[@name='a']"
 		[global::Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
-		public AA ()
+		public unsafe AA ()
 			: base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
