@@ -176,9 +176,9 @@ namespace Xamarin.Forms.Maps
         public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(Map),
             propertyChanged: (b, o, n) => ((Map)b).OnItemsSourceChanged());
         public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(Map),
-            propertyChanged: (b, o, n) => ((Map)b).Rebuild());
+            propertyChanged: (b, o, n) => ((Map)b).OnItemTemplateChanged());
         public static readonly BindableProperty ItemTemplateSelectorProperty = BindableProperty.Create(nameof(ItemTemplateSelector), typeof(DataTemplateSelector), typeof(Map),
-            propertyChanged: (b, o, n) => ((Map)b).Rebuild());
+            propertyChanged: (b, o, n) => ((Map)b).OnItemTemplateChanged());
 
         readonly ObservableCollection<Pin> _pins = new ObservableCollection<Pin>();
         readonly ItemsWatcher _watcher;
@@ -270,6 +270,12 @@ namespace Xamarin.Forms.Maps
         void OnItemsSourceChanged()
         {
             _watcher.Watch(ItemsSource, false);
+            Rebuild();
+        }
+
+        void OnItemTemplateChanged()
+        {
+            _cache.Clear();
             Rebuild();
         }
 

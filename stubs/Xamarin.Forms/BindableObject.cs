@@ -220,10 +220,6 @@ namespace Xamarin.Forms
             {
                 return;
             }
-            if (source == ValueSource.Local && slot.IsSet && slot.Source == ValueSource.Trigger && !fromBinding)
-            {
-                source = ValueSource.Trigger;
-            }
             if (!fromBinding && source == ValueSource.Local && slot.Binding != null)
             {
                 var mode = slot.Binding.Mode;
@@ -245,7 +241,7 @@ namespace Xamarin.Forms
             slot.Value = value;
             slot.IsSet = true;
             Raise(property, old, value, slot);
-            if (!fromBinding && slot.Binding != null && !slot.Applying)
+            if (!fromBinding && source == ValueSource.Local && slot.Binding != null && !slot.Applying)
             {
                 var mode = slot.Binding.Mode;
                 if (mode == BindingMode.TwoWay || mode == BindingMode.OneWayToSource)

@@ -176,6 +176,15 @@ namespace Xamarin.Forms
     // Text properties shared by the text controls.
     internal static class TextProps
     {
+        // A property value that is itself bindable (an image source) shares its owner's BindingContext.
+        public static void InheritContext(BindableObject owner, object value)
+        {
+            if (value is BindableObject child)
+            {
+                BindableObject.SetInheritedBindingContext(child, owner.BindingContext);
+            }
+        }
+
         public static BindableProperty FontSize(Type owner)
         {
             return BindableProperty.Create("FontSize", typeof(double), owner, -1d, defaultValueCreator: b => Device.GetNamedSize(NamedSize.Default, b.GetType()));
@@ -436,7 +445,8 @@ namespace Xamarin.Forms
     public class InputView : View
     {
         public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(InputView), null, BindingMode.TwoWay,
-            propertyChanged: (b, o, n) => ((InputView)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)o, (string)n)));
+            propertyChanged: (b, o, n) => ((InputView)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)o, (string)n)),
+            coerceValue: (b, v) => v is string s && s.Length > ((InputView)b).MaxLength ? s.Substring(0, ((InputView)b).MaxLength) : v);
         public static readonly BindableProperty KeyboardProperty = TextProps.Of(nameof(Keyboard), typeof(InputView), Keyboard.Default);
         public static readonly BindableProperty PlaceholderProperty = TextProps.Of<string>(nameof(Placeholder), typeof(InputView));
         public static readonly BindableProperty PlaceholderColorProperty = TextProps.Of(nameof(PlaceholderColor), typeof(InputView), Color.Default);
@@ -839,7 +849,8 @@ namespace Xamarin.Forms
 
     public class Image : View
     {
-        public static readonly BindableProperty SourceProperty = BindableProperty.Create(nameof(Source), typeof(ImageSource), typeof(Image));
+        public static readonly BindableProperty SourceProperty = BindableProperty.Create(nameof(Source), typeof(ImageSource), typeof(Image),
+            propertyChanged: (b, o, n) => TextProps.InheritContext(b, n));
         public static readonly BindableProperty AspectProperty = TextProps.Of(nameof(Aspect), typeof(Image), Aspect.AspectFit);
         public static readonly BindableProperty IsOpaqueProperty = TextProps.Of(nameof(IsOpaque), typeof(Image), false);
         public static readonly BindableProperty IsAnimationPlayingProperty = TextProps.Of(nameof(IsAnimationPlaying), typeof(Image), false);
@@ -870,11 +881,21 @@ namespace Xamarin.Forms
         }
 
         public bool IsLoading => false;
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            if (Source != null)
+            {
+                SetInheritedBindingContext(Source, BindingContext);
+            }
+        }
     }
 
     public class ImageButton : View
     {
-        public static readonly BindableProperty SourceProperty = BindableProperty.Create(nameof(Source), typeof(ImageSource), typeof(ImageButton));
+        public static readonly BindableProperty SourceProperty = BindableProperty.Create(nameof(Source), typeof(ImageSource), typeof(ImageButton),
+            propertyChanged: (b, o, n) => TextProps.InheritContext(b, n));
         public static readonly BindableProperty CommandProperty = TextProps.Of<ICommand>(nameof(Command), typeof(ImageButton));
         public static readonly BindableProperty CommandParameterProperty = TextProps.Of<object>(nameof(CommandParameter), typeof(ImageButton));
         public static readonly BindableProperty AspectProperty = TextProps.Of(nameof(Aspect), typeof(ImageButton), Aspect.AspectFit);
@@ -935,6 +956,15 @@ namespace Xamarin.Forms
         public event EventHandler Clicked;
         public event EventHandler Pressed;
         public event EventHandler Released;
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            if (Source != null)
+            {
+                SetInheritedBindingContext(Source, BindingContext);
+            }
+        }
 
         public void SendClicked()
         {

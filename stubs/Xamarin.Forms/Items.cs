@@ -400,6 +400,12 @@ namespace Xamarin.Forms
             _byItem = _next;
             _next = new Dictionary<object, Queue<T>>(ReferenceEqualityComparer.Instance);
         }
+
+        // Forgets the views (the template changed).
+        public void Clear()
+        {
+            _byItem.Clear();
+        }
     }
 
     public abstract class ItemsView<TVisual> : View where TVisual : BindableObject
@@ -407,7 +413,7 @@ namespace Xamarin.Forms
         public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(ItemsView<TVisual>),
             propertyChanged: (b, o, n) => ((ItemsView<TVisual>)b).OnItemsSourceChanged());
         public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(ItemsView<TVisual>),
-            propertyChanged: (b, o, n) => ((ItemsView<TVisual>)b).OnItemsSourceChanged());
+            propertyChanged: (b, o, n) => ((ItemsView<TVisual>)b).OnItemTemplateChanged());
 
         internal ItemsView()
         {
@@ -426,6 +432,8 @@ namespace Xamarin.Forms
         }
 
         internal abstract void OnItemsSourceChanged();
+
+        internal abstract void OnItemTemplateChanged();
     }
 
     public class SelectedItemChangedEventArgs : EventArgs
@@ -477,7 +485,7 @@ namespace Xamarin.Forms
         public static readonly BindableProperty IsGroupingEnabledProperty = BindableProperty.Create(nameof(IsGroupingEnabled), typeof(bool), typeof(ListView), false,
             propertyChanged: (b, o, n) => ((ListView)b).OnItemsSourceChanged());
         public static readonly BindableProperty GroupHeaderTemplateProperty = BindableProperty.Create(nameof(GroupHeaderTemplate), typeof(DataTemplate), typeof(ListView),
-            propertyChanged: (b, o, n) => ((ListView)b).Rebuild());
+            propertyChanged: (b, o, n) => ((ListView)b).OnItemTemplateChanged());
         public static readonly BindableProperty HeaderProperty = BindableProperty.Create(nameof(Header), typeof(object), typeof(ListView),
             propertyChanged: (b, o, n) => ((ListView)b).Rebuild());
         public static readonly BindableProperty HeaderTemplateProperty = BindableProperty.Create(nameof(HeaderTemplate), typeof(DataTemplate), typeof(ListView),
@@ -648,6 +656,12 @@ namespace Xamarin.Forms
         internal override void OnItemsSourceChanged()
         {
             _watcher.Watch(ItemsSource, IsGroupingEnabled);
+            Rebuild();
+        }
+
+        internal override void OnItemTemplateChanged()
+        {
+            _cells.Clear();
             Rebuild();
         }
 
@@ -911,7 +925,7 @@ namespace Xamarin.Forms
         public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(ItemsView),
             propertyChanged: (b, o, n) => ((ItemsView)b).OnItemsSourceChanged());
         public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(ItemsView),
-            propertyChanged: (b, o, n) => ((ItemsView)b).OnItemsSourceChanged());
+            propertyChanged: (b, o, n) => ((ItemsView)b).OnItemTemplateChanged());
         public static readonly BindableProperty EmptyViewProperty = BindableProperty.Create(nameof(EmptyView), typeof(object), typeof(ItemsView),
             propertyChanged: (b, o, n) => ((ItemsView)b).Rebuild());
         public static readonly BindableProperty EmptyViewTemplateProperty = BindableProperty.Create(nameof(EmptyViewTemplate), typeof(DataTemplate), typeof(ItemsView),
@@ -997,6 +1011,12 @@ namespace Xamarin.Forms
         void OnItemsSourceChanged()
         {
             _watcher.Watch(ItemsSource, Grouped);
+            Rebuild();
+        }
+
+        internal void OnItemTemplateChanged()
+        {
+            _views.Clear();
             Rebuild();
         }
 
@@ -1242,9 +1262,9 @@ namespace Xamarin.Forms
     public class GroupableItemsView : SelectableItemsView
     {
         public static readonly BindableProperty IsGroupedProperty = BindableProperty.Create(nameof(IsGrouped), typeof(bool), typeof(GroupableItemsView), false,
-            propertyChanged: (b, o, n) => ((ItemsView)b).Rebuild());
+            propertyChanged: (b, o, n) => ((ItemsView)b).OnItemTemplateChanged());
         public static readonly BindableProperty GroupHeaderTemplateProperty = BindableProperty.Create(nameof(GroupHeaderTemplate), typeof(DataTemplate), typeof(GroupableItemsView),
-            propertyChanged: (b, o, n) => ((ItemsView)b).Rebuild());
+            propertyChanged: (b, o, n) => ((ItemsView)b).OnItemTemplateChanged());
         public static readonly BindableProperty GroupFooterTemplateProperty = BindableProperty.Create(nameof(GroupFooterTemplate), typeof(DataTemplate), typeof(GroupableItemsView));
 
         public bool IsGrouped

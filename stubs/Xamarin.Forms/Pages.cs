@@ -813,6 +813,7 @@ namespace Xamarin.Forms
     {
         readonly ElementCollection<T> _children;
         T _current;
+        object _selected;
 
         protected MultiPage()
         {
@@ -851,7 +852,19 @@ namespace Xamarin.Forms
             }
         }
 
-        public object SelectedItem { get; set; }
+        // A child page set here becomes CurrentPage.
+        public object SelectedItem
+        {
+            get { return _selected; }
+            set
+            {
+                _selected = value;
+                if (value is T page && _children.Contains(page))
+                {
+                    CurrentPage = page;
+                }
+            }
+        }
 
         internal override IEnumerable<Page> ShownChildren => new Page[] { CurrentPage };
 

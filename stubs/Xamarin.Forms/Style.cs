@@ -48,7 +48,7 @@ namespace Xamarin.Forms
 
         internal void Apply(BindableObject target)
         {
-            BasedOn?.Apply(target);
+            BasedOnFor(target)?.Apply(target);
             foreach (var setter in Setters)
             {
                 setter.ApplyFromStyle(target);
@@ -69,7 +69,16 @@ namespace Xamarin.Forms
             {
                 setter.UnApplyFromStyle(target);
             }
-            BasedOn?.UnApply(target);
+            BasedOnFor(target)?.UnApply(target);
+        }
+
+        Style BasedOnFor(BindableObject target)
+        {
+            if (BasedOn != null || BaseResourceKey == null)
+            {
+                return BasedOn;
+            }
+            return target is Element e && e.TryGetResource(BaseResourceKey, out var value) ? value as Style : null;
         }
     }
 
