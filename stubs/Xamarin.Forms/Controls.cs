@@ -683,10 +683,10 @@ namespace Xamarin.Forms
 
         public event EventHandler SearchButtonPressed;
 
-        // The search key: SearchCommand (with the parameter, else the text), then SearchButtonPressed.
+        // The search key: SearchCommand with SearchCommandParameter, then SearchButtonPressed.
         public void OnSearchButtonPressed()
         {
-            var parameter = SearchCommandParameter ?? Text;
+            var parameter = SearchCommandParameter;
             if (SearchCommand?.CanExecute(parameter) == true)
             {
                 SearchCommand.Execute(parameter);
@@ -1208,9 +1208,18 @@ namespace Xamarin.Forms
 
         void SyncSelection()
         {
+            // As Forms: SelectedIndexChanged only when the index really changes; else the item just follows the index.
             var index = SelectedItem != null && ItemsSource != null ? ItemsSource.IndexOf(SelectedItem) : SelectedIndex;
             SetValue(SelectedIndexProperty, Math.Min(index, _items.Count - 1));
-            OnSelectedIndexChanged();
+            _syncing = true;
+            try
+            {
+                SelectedItem = SelectedIndex < 0 ? null : ItemsSource != null ? ItemsSource[SelectedIndex] : _items[SelectedIndex];
+            }
+            finally
+            {
+                _syncing = false;
+            }
         }
 
         void OnSelectedIndexChanged()
