@@ -27,6 +27,7 @@ namespace ShopApi
         // Dominican cédula: 11 digits, Luhn check digit over the first ten.
         public static bool ValidCedula(string s)
         {
+            s = s?.Replace("-", ""); // the app's entry masks it as XXX-XXXXXXX-X
             if (s == null || s.Length != 11 || !s.All(char.IsDigit))
             {
                 return false;
@@ -155,7 +156,7 @@ namespace ShopApi
             p["document_type"] = DocName(S(u["document_type_id"]));
             p["siteid"] = "1";
             p["cf_id"] = u["dgii_cf_id"];
-            p["crm_dgii_cf"] = S(u["dgii_cf_id"]) == "2959139c9e97d6fe9dbff14ed18fa2ec" ? "Crédito Fiscal" : "Consumo";
+            p["crm_dgii_cf"] = S(u["dgii_cf_id"]) == "2959139c9e97d6fe9dbff14ed18fa2ec" ? "Factura de Crédito Fiscal" : "Factura de Consumo";
             p["order_quantity"] = orders.Count;
             p["order_last_date"] = orders.Select(o => S(o["order_date"])).OrderBy(d => d).LastOrDefault() ?? "";
             p["balance"] = Points(u);
@@ -306,7 +307,7 @@ namespace ShopApi
             Post("/account/new-password", password);
             Get("/account/profile/{document}/check-document", r =>
             {
-                var doc = (r.Header("document") ?? r.Route("document"))?.Trim();
+                var doc = (r.Header("document") ?? r.Route("document"))?.Replace("-", "").Trim();
                 var name = doc?.Length == 9
                     ? S(_data["companies"].FirstOrDefault(c => S(c["rnc"]) == doc)?["name"])
                     : ValidCedula(doc) ? Accounts.Where(a => S(a["document"]) == doc).Select(a => $"{a["first_name"]} {a["last_name"]}").FirstOrDefault()
@@ -365,7 +366,9 @@ namespace ShopApi
                     MakeDefault(arr, a, "1");
                 }
                 a["by_default"] ??= "0";
-                return Addresses(u, a);
+                var saved = Addresses(u, a);
+                saved["message"] = "Dirección guardada.";
+                return saved;
             });
             Get("/account/address/{id}/details", r =>
             {
@@ -394,7 +397,9 @@ namespace ShopApi
                     u.Remove("shipping");
                     InitAccount(u);
                 }
-                return Addresses(u);
+                var left = Addresses(u);
+                left["message"] = "Dirección eliminada.";
+                return left;
             });
             Post("/account/address/{id}/default", r =>
             {
@@ -431,7 +436,7 @@ namespace ShopApi
                 {
                     MakeDefault(arr, c, 1);
                 }
-                return new JObject { ["Contacts"] = arr.DeepClone() };
+                return new JObject { ["Contacts"] = arr.DeepClone(), ["message"] = "Contacto guardado." };
             });
 
             Get("/account/creditcard", r => Cards(r.User));

@@ -202,7 +202,7 @@ namespace ShopApi
             ["allow_cancel"] = Active(o) ? "1" : "0", ["allow_modify"] = Active(o) ? "1" : "0", ["billed"] = "0", ["buy_again"] = "1",
             ["codigo"] = o["codigo"], ["currency_code"] = "RD$", ["delivered"] = S(o["status"]) == "Entregado" ? "1" : "0",
             ["finished"] = Active(o) ? "0" : "1", ["ncf"] = "", ["order_date"] = o["order_date"], ["orderkey"] = o["orderkey"],
-            ["payment"] = (bool)o["paid"] ? "Pagado" : "Pendiente de pago", ["shippingrate"] = RateName(S(o["shippingratetype"])),
+            ["payment"] = Active(o) && !(bool)o["paid"] ? "1" : "0", ["shippingrate"] = RateName(S(o["shippingratetype"])),
             ["status"] = o["status"], ["status_code"] = o["status_code"], ["timeslot"] = o["timeslot"], ["tipo_cf"] = "Consumo",
             ["total_amount"] = N(Totals(o)["total_amount"])
         };
@@ -253,7 +253,7 @@ namespace ShopApi
                         ["minimum_order"] = _data["minimum_order"], ["shipping_cost"] = b["shipping_cost"] ?? 0, ["order_discount"] = b["order_discount"] ?? 0,
                         ["order_amount"] = b["order_amount"] ?? 0, ["tax_amount"] = b["tax_amount"] ?? 0,
                         ["shipping_rate"] = u == null ? null : RateName(S(u["shipping"]["shipping_type"])), ["shipping_rate_tag"] = u == null ? null : ShippingTag(u),
-                        ["checkin"] = pickup == null ? null : new JObject { ["codigo"] = pickup["codigo"], ["whatsapp_call"] = Store(S(pickup["locationid"]))?["whatapp"] }
+                        ["checkin"] = pickup == null ? null : new JObject { ["codigo"] = pickup["codigo"], ["whatsapp_call"] = S(Store(S(pickup["locationid"]))?["whatapp"])?.TrimStart('+') }
                     }
                 };
             });
@@ -354,7 +354,9 @@ namespace ShopApi
                         last = AddToCart(u, S(p["productid"]), N(i["qty"]));
                     }
                 }
-                return Kart(u, last);
+                var res = Kart(u, last);
+                res["message"] = $"Lista {l["list"]} agregada al carrito.";
+                return res;
             });
 
             Get("/checkout/shipping-rate", r =>
@@ -532,10 +534,6 @@ namespace ShopApi
                     o["discount"] = R(N(bal["order_discount"]) * mine.Sum(l => N(l["qty"]) * N(Product(S(l["productid"]))["price"])) / N(bal["order_amount"]));
                     orders.Add(o);
                 }
-                if (orders.Sum(o => N(o["points"])) == 0 && N(pay?["point"]) > 0)
-                {
-                    orders[0]["points"] = N(pay["point"]);
-                }
                 var points = orders.Sum(o => N(o["points"]));
                 if (points > Points(u))
                 {
@@ -567,7 +565,13 @@ namespace ShopApi
             {
                 var u = r.User;
                 var t = r.RouteB64("confirmation");
-                var list = u["orders"].Children<JObject>().Where(o => S(o["transaction"]) == t || S(o["transaction"]) == r.Route("confirmation")).ToList();
+                var list = u["orders"].Children<JObject>().Where(o => S(o["transaction"]) == t || S(o["transaction"]) == r.Route("confirmation") || S(o["orderkey"]) == t).ToList();
+                var cash = Find(u["cash_orders"], "transaction", t);
+                if (list.Count == 0 && cash != null)
+                {
+                    return new JObject { ["data"] = new JArray(new JObject { ["orderkey"] = t, ["codigo"] = t, ["shippingrate"] = "Quanemex Cash",
+                        ["timeslot"] = "", ["order_amount"] = Money(N(cash["total"])), ["aprobado"] = 1, ["order_balance"] = 0 }) };
+                }
                 if (list.Count == 0)
                 {
                     throw Fail("Confirmación no encontrada.");
@@ -748,7 +752,7 @@ namespace ShopApi
                     throw Fail($"El pedido {o["codigo"]} no tiene balance pendiente.");
                 }
                 PayWith(u, r.Body["cc"] as JObject);
-                var slot = r.Str("locationslotid");
+                var slot = r.StrB64("locationslotid");
                 if (!Empty(slot) && slot != S(o["locationslotid"]) && DateSlots().Any(d => slot.StartsWith(d.id)))
                 {
                     o["timeslot"] = SlotText(slot);

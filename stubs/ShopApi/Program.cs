@@ -241,9 +241,10 @@ namespace ShopApi
             return new string(d.Where(c => CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark).ToArray());
         }
 
+        // Pages count from 0, as the app asks for them (x-p 0 is the first page).
         private static IEnumerable<T> Page<T>(IEnumerable<T> items, int page, int limit)
         {
-            return limit <= 0 ? items : items.Skip(Math.Max(page - 1, 0) * limit).Take(limit);
+            return limit <= 0 ? items : items.Skip(Math.Max(page, 0) * limit).Take(limit);
         }
 
         private static int Int(string s, int def = 0) => int.TryParse(s, NumberStyles.Integer, Inv, out var i) ? i : def;

@@ -13,6 +13,7 @@ namespace AppShopingCart
         public App()
         {
             InitializeComponent();
+            AddItemTemplates();
             _environment = RunEnvironment.Production;
             AppBoostrapper.Current.Run(_environment);
 

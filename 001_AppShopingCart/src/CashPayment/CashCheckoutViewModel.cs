@@ -11,6 +11,7 @@ using ReactiveUI.Fody.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Threading;
 using AppShopingCart.Core.Models;
@@ -56,6 +57,14 @@ namespace AppShopingCart.Views.Cash
         {
             CompleteOrderCommand = ReactiveCommand.CreateFromTask(CompleteOrderTask);
             _cartService = cartService;
+            Kart.CheckoutCreditCart.Where(a => a != null).Subscribe(cc =>
+            {
+                SelectedCreditCardId = cc.Id;
+                CreditCardDisplayNumber = cc.Number;
+                CreditCardDisplayExpiration = "Vence  " + cc.Expiration;
+                CreditCardDisplayType = $"icon_cc_{cc.Type}.png";
+                Kart.ClearCreditCart();
+            });
         }
 
         protected override void OnNavigatedTo(Parameters parameters)

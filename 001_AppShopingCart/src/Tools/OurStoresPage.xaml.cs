@@ -37,7 +37,7 @@ namespace AppShopingCart.Tools
 
         public StoreViewObject SelectedStore {
             get => _selectedStore;
-            internal set => this.RaiseAndSetIfChanged(ref _selectedStore, value);
+            set => this.RaiseAndSetIfChanged(ref _selectedStore, value);
         }
 
         private async Task LoadStoresTask(CancellationToken ct)

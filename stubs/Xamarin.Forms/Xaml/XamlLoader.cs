@@ -419,7 +419,7 @@ namespace Xamarin.Forms.Xaml
                     return;
                 }
             }
-            if (value is BindingBase binding && (member.Type == null || !member.Type.IsInstanceOfType(binding)))
+            if (value is BindingBase binding && ((bindable != null && member.Bindable != null) || member.Type == null || !member.Type.IsInstanceOfType(binding)))
             {
                 if (bindable == null || member.Bindable == null)
                 {

@@ -113,7 +113,7 @@ namespace AppShopingCart
 
                 addingHistoryAction?.Invoke(item.ProductId);
 
-                var result = response.Item;
+                var result = response?.Item;
                 if (result == null)
                     return Unit.Default;
                 item.InCart = result.InCart;
@@ -144,7 +144,7 @@ namespace AppShopingCart
                 var response =
                     await DoRun<ItemUpdated>(() => _cartService.UpdateItemToCartSimple(item.CartId, item.InCart, ct));
 
-                var result = response.Item;
+                var result = response?.Item;
                 if (result == null)
                     return Unit.Default;
                 item.ChangeQty = false;

@@ -40,19 +40,19 @@ namespace AppShopingCart.Account
             var stringError = string.Empty;
             if (string.IsNullOrEmpty(CurrentPassword))
             {
-                stringError = "Contraseña Actual es Requerida" + Environment.NewLine;
+                stringError += "Contraseña Actual es Requerida" + Environment.NewLine;
             }
             if (string.IsNullOrEmpty(NewPassword))
             {
-                stringError = "Contraseña Nueva es Requerida" + Environment.NewLine;
+                stringError += "Contraseña Nueva es Requerida" + Environment.NewLine;
             }
             if (string.Equals(CurrentPassword, NewPassword))
             {
-                stringError = "Contraseña nueva y actual deben ser diferentes" + Environment.NewLine;
+                stringError += "Contraseña nueva y actual deben ser diferentes" + Environment.NewLine;
             }
             if (string.Equals(NewPassword, ConfirmNewPassword) == false)
             {
-                stringError = "Contraseña nueva y la confirmacion son diferentes" + Environment.NewLine;
+                stringError += "Contraseña nueva y la confirmacion son diferentes" + Environment.NewLine;
             }
             if (!string.IsNullOrWhiteSpace(stringError))
             {

@@ -23,11 +23,20 @@ namespace AppShopingCart.Converters
         public override object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => !(value is bool b && b);
     }
 
+    /// <summary>A value as a boolean (a number: above zero; a text: not empty; another object: true); null gives Default;
+    /// Invert negates the result (the App's InvertBooleanDefaultFalse, IntToBooleanInvert... keys).</summary>
     public class BoolConverter : OneWayConverter
     {
+        public bool Invert { get; set; }
+
+        public bool Default { get; set; }
+
         public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value is bool b ? b : value is string s ? bool.TryParse(s, out var r) ? r : s.Length > 0 : value != null && ToDecimal(value) != 0;
+            if (value == null)
+                return Default;
+            var result = value is bool b ? b : value is string s ? bool.TryParse(s, out var r) ? r : s.Length > 0 : !(value is IConvertible) || ToDecimal(value) > 0;
+            return result != Invert;
         }
     }
 

@@ -7,5 +7,8 @@ namespace AppShopingCart.Fonts
         public const string HeartFill = "\ueb52";
         public const string Search = "\ue721";
         public const string Rotate90Clockwise = "\uf80d";
+        public const string Cancel = "\ue711";
+        public const string Delete = "\ue74d";
+        public const string Edit = "\ue70f";
     }
 }

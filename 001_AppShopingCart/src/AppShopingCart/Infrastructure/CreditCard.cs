@@ -100,7 +100,10 @@ namespace AppShopingCart.Views.Account
                 var dto = new CreditCardDto { Id = CreditCardObject.Id, Name = Name.Text, Owner = Name.Text, ExpirationMonth = month, ExpirationYear = year };
                 var response = await DoRun(() => _accountService.UpdateCreditCard(dto, ct));
                 if (response != null)
+                {
                     Dialog.ShowToast(response.Message);
+                    await Application.Current.MainPage.Navigation.PopModalAsync();
+                }
                 return;
             }
             var card = new CreditCard { Number = Number.Text?.Replace(" ", ""), Owner = Name.Text, CVV = Cvv.Text, ExpirationMonth = month, ExpirationYear = year, Register = true };

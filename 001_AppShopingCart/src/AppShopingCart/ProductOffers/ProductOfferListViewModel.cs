@@ -107,11 +107,11 @@ namespace AppShopingCart.Products
         {
             try
             {
-                if(string.IsNullOrEmpty(SelectedCategory?.CategoryId)) return;
+                if(!IsInit) return;
 
-                Page = 1;
+                Page = 0;
 
-                var itemToShow = await GetOffers(ct);
+                var itemToShow = await GetOffers(ct, SelectedCategory?.CategoryId);
 
                 ProductCollection.Clear();
                 ProductCollection.AddRange(itemToShow);
@@ -125,6 +125,7 @@ namespace AppShopingCart.Products
         private async Task<Unit> FilterSpecialesTask(CategoryObject category, CancellationToken ct)
         {
             ProductCollection.Clear();
+            Page = 0;
 
             var items = await GetOffers(ct, category?.CategoryId);
 
@@ -137,7 +138,7 @@ namespace AppShopingCart.Products
         {
             var products = await DoRun(() => _productService.GetProductsInSpecial(Page, category, ct, SortedByIndex + 1));
             
-            var items = products.Products.Safe().Select(a => new ProductItem(a, AddToCartCommand)).ToList();
+            var items = ConvertData(products.Products);
 
             ItemCountString = products.ItemCount + $" {Articulos}";
             

@@ -45,6 +45,7 @@ namespace AppShopingCart
         {
             ShowLoading = true;
             SortedByIndex = 0;
+            _pageSize = 60;
 
             this.WhenAnyValue(a => a.SortedByIndex).Subscribe(async _ =>
             {
@@ -60,7 +61,7 @@ namespace AppShopingCart
                 {
                     return;
                 }
-                Page = 1;
+                Page = 0;
                 var category = await this.DoRun(() => _productService.GetCategory(categoryId, Page, sortedBy: SortedByIndex + 1));
                 ProductCollection.Clear();
                 ProductCollection.AddRange(ConvertData(category.Products));
@@ -82,7 +83,7 @@ namespace AppShopingCart
                 IsLoading = true;
                 Page = NextPage;
 
-                var category = await this.DoRun(() => _productService.GetCategory(categoryId, Page));
+                var category = await this.DoRun(() => _productService.GetCategory(categoryId, Page, sortedBy: SortedByIndex + 1));
 
                 if (category == null)
                     return Enumerable.Empty<ProductItem>();
@@ -125,7 +126,7 @@ namespace AppShopingCart
 
         async Task<Unit> GetInitData(string categoryId, CancellationToken ct)
         {
-            Page = 1;
+            Page = 0;
 
             try
             {

@@ -56,11 +56,11 @@ namespace AppShopingCart.Shop
             }
             else if (shippingRates == ShippingRates.Delivery)
             {
-                tabIndex = 2;
+                tabIndex = 1;
             }
             else
             {
-                tabIndex = 1;
+                tabIndex = 2;
             }
             var tabPage = Children.ElementAtOrDefault(tabIndex);
             if (tabPage != null)

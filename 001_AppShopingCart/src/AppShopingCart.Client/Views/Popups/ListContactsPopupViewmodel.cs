@@ -76,6 +76,7 @@ namespace AppShopingCart.Views.Popups
                     if (!lstSegment.Any(a => a.IsSelected))
                     {
                         lstSegment.First().IsSelected = true;
+                        currentPickupId = lstSegment.First().Id;
                     }
                 }
                 ListContacts.AddRange(lstSegment);
@@ -126,6 +127,7 @@ namespace AppShopingCart.Views.Popups
                     PickupTag = Pickup.Tag,                  
                 };
 
+                Kart.SelectedShippingRatePickup(currentShippingRateselected);
                 _ShippingRateSelectedSubject.OnNext(currentShippingRateselected);
             }
             catch

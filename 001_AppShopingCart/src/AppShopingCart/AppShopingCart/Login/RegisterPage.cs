@@ -147,7 +147,7 @@ namespace AppShopingCart.Login
 
             if (_shouldNavigate && searchText.Length > 2)
             {
-                var idProvince = (states.SelectedItem as GenericItem)?.Id;
+                var idProvince = (states.SelectedItem as State)?.Id;
                 selectNeighborhoodPage = new SelectSectorPage(searchText, idProvince);
                 selectNeighborhoodPage.OnSectorSelected += Page_OnSectorSelected;
 

@@ -73,6 +73,7 @@ namespace AppShopingCart.Shop
             {
                 var addressesTask = _accountService.GetMyAddresses(ct);
                 var addresses = await DoRun(() => addressesTask);
+                _sr = await DoRun(() => _cartService.GetShippingRates(ct));
 
 
                 var ListaFormateada = addresses?.Safe().Select(l => new SelectItemObject()
@@ -137,6 +138,7 @@ namespace AppShopingCart.Shop
                 };
 
 
+                Kart.SelectedHomeDelivery(rate);
                 _ShippingRateSelectedSubject.OnNext(rate);
             }
             catch

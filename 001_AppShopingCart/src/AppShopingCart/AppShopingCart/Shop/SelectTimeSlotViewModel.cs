@@ -104,6 +104,7 @@ namespace AppShopingCart.Shop
                     TimeslotRange = info.DisplayName,
                 };
 
+                Kart.SelectedTimeSlot(item);
                 _TimeSlotSelectedSubject.OnNext(item);
             }
             catch

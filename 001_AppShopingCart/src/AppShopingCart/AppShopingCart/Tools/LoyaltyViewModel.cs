@@ -118,8 +118,8 @@ namespace AppShopingCart.Tools
             {
                 DisplayPoint = false;
                 Details.Clear();
-                var loyaltyId = this.loyaltyId?.Trim();
-                var documentId = this.DocumentId?.Trim();
+                var loyaltyId = (this.loyaltyId ?? "").Trim();
+                var documentId = (this.DocumentId ?? "").Trim();
 
                 if (loyaltyId.Length < 12 || loyaltyId.Length > 13)
                 {

@@ -52,7 +52,7 @@ namespace AppShopingCart
             SearchCommand = ReactiveCommand.CreateFromTask<SearchParams, Unit>(SearchTask);
 
             EnterSearchCommand = ReactiveCommand.CreateFromTask(
-                ct => SearchTask(new SearchParams(SearchTerm), ct),
+                ct => SearchTask(new SearchParams(SearchTerm, SortedByIndex + 1), ct),
                 this.SearchCommand.IsExecuting.Select(a => !a));
 
             ClearCommand = ReactiveCommand.Create(ClearTask);
@@ -61,6 +61,7 @@ namespace AppShopingCart
             LastSearchParams = new SearchParams();
 
             SortedByIndex = 0;
+            this.WhenAnyValue(a => a.SortedByIndex).Skip(1).Where(_ => SearchTerm?.Length >= 3).Select(_ => Unit.Default).InvokeCommand(EnterSearchCommand);
 
            var textChanged =  this.WhenAnyValue(a => a.SearchTerm)
               .Do(_ => NoRecordsFound = false);
@@ -281,7 +282,7 @@ namespace AppShopingCart
                 Page = NextPage;
                 ShowLoading = true;
 
-                var response = await DoRun(() => _productService.SearchProducts(SearchTerm, Page));
+                var response = await DoRun(() => _productService.SearchProducts(SearchTerm, Page, LastSearchParams.SortedBy));
 
                 if (response is null) 
                     return Enumerable.Empty<ProductItem>();

@@ -143,7 +143,7 @@ namespace AppShopingCart.Account
         {
             base.OnAppearing();
 
-            this.Subscribe<RegisterViewModel, RegisterSuccessfully>(nameof(RegisterSuccessfully), (x, y) => DismissPage());
+            this.Subscribe<ProfileEditViewModel, RegisterSuccessfully>(nameof(RegisterSuccessfully), (x, y) => DismissPage());
 
             await ViewModel?.OnAppearing();
         }
@@ -154,7 +154,7 @@ namespace AppShopingCart.Account
             base.OnDisappearing();
 
 
-            this.Unsubscribe<RegisterViewModel, RegisterSuccessfully>(nameof(RegisterSuccessfully));
+            this.Unsubscribe<ProfileEditViewModel, RegisterSuccessfully>(nameof(RegisterSuccessfully));
         }
         private void OnRegisterSuccessfull(RegisterViewModel arg1, RegisterSuccessfully arg2)
         {

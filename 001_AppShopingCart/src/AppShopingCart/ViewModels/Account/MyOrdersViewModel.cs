@@ -146,7 +146,7 @@ namespace AppShopingCart
 
                     TotalReccord = orders.Count;
                     CurrentBalance = response?.Amount ?? 0;
-                    MyOrders.AddRange(orders);
+                    MyOrders.Reset(orders);
                 });
             }
             catch (Exception ex)

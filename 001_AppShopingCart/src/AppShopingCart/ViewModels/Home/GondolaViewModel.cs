@@ -113,6 +113,7 @@ namespace AppShopingCart
                 this.Categories?.Clear();
 
                 var home = await DoRun(() => _settingService.GetHome(ct, true));
+                if (home == null) return;   // a guest is sent to sign in first
                 Categories = new CustomObservableCollection<Category>(home.Categories);
                 Banners = new CustomObservableCollection<Banner>(home.Banners);
                 HasBanners = !Banners.Count.Equals(0);
@@ -134,6 +135,7 @@ namespace AppShopingCart
                 await DoRun(async () =>
                 {
                     var sb = await _cartService.GetBalanceAsync(ct);
+                    Balance = sb;
                     ShowShippingRate = true;
                     ShippingRate = sb.ShippingRate;
                     ShippingRateTag = sb.ShippingRateTag;

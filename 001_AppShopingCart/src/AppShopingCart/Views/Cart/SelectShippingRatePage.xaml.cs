@@ -173,6 +173,7 @@ namespace AppShopingCart.Shop
                     if (!listLocations.Any(a => a.IsSelected))
                     {
                         listLocations.First().IsSelected = true;
+                        currentLocationId = listLocations.First().Id;
                     }
                 }
 
@@ -181,6 +182,7 @@ namespace AppShopingCart.Shop
                     if (!listContacts.Any(a => a.IsSelected))
                     {
                         listContacts.First().IsSelected = true;
+                        currentPickupId = listContacts.First().Id;
                     }
                 }
 
@@ -189,6 +191,7 @@ namespace AppShopingCart.Shop
                     if (!ExpressAddresses.Any(a => a.IsSelected))
                     {
                         ExpressAddresses.First().IsSelected = true;
+                        currentExpressAddressId = ExpressAddresses.First().Id;
                     }
                 }
 
@@ -198,6 +201,7 @@ namespace AppShopingCart.Shop
                     if (!DeliveryAddresses.Any(a => a.IsSelected))
                     {
                         DeliveryAddresses.First().IsSelected = true;
+                        currentAddressId = DeliveryAddresses.First().Id;
                     }
                 }
 
@@ -310,6 +314,7 @@ namespace AppShopingCart.Shop
                     ShippingRateType = sp.ShippingRateType,
                     AddressId = currentAddressId
                 };
+                Kart.SelectedShippingRate(shippingRateCurrent);
                 _ShippingRateSelectedSubject.OnNext(shippingRateCurrent);
             }
             catch
@@ -342,6 +347,7 @@ namespace AppShopingCart.Shop
                     ShippingRate = s.Name,
                     ShippingRateType = s.ShippingRateType,
                 };
+                Kart.SelectedShippingRate(shippingRateCurrent);
                 _ShippingRateSelectedSubject.OnNext(shippingRateCurrent);
             }
             catch
@@ -374,6 +380,7 @@ namespace AppShopingCart.Shop
                     ShippingRate = s.Name,
                     ShippingRateType = s.ShippingRateType,
                 };
+                Kart.SelectedShippingRate(shippingRateCurrent);
                 _ShippingRateSelectedSubject.OnNext(shippingRateCurrent);
             }
             catch

@@ -139,6 +139,7 @@ namespace AppShopingCart.Views.Stores
 
                 Observable.Start(async () => await DoRun<BaseResponse>(() => _cartService.ChangeShippingRate(src.LocationId, src.PickupId, src.AddressId, src.ShippingRateType, CancellationToken.None)));
 
+                Kart.SelectedShippingRate(src);
                 _shippingRateSelectedSubject.OnNext(src);                              
                
             }

@@ -120,6 +120,7 @@ namespace AppShopingCart.Views.Stores
                 };
                
                Observable.Start(async () => await DoRun(()=>_cartService.ChangeShippingRate(src.LocationId, src.PickupId, src.AddressId, src.ShippingRateType, CancellationToken.None)));
+               Kart.SelectedShippingRate(src);
                _shippingRateSelectedSubject.OnNext(src);
             }
             catch

@@ -130,6 +130,7 @@ namespace AppShopingCart.Views.Stores
 
                 FirebaseAnalytics.LogEvent("select_store", parameters);
 
+                Kart.SelectedShippingRate(shippingRateSelected);
                 _shippingRateSelectedSubject.OnNext(shippingRateSelected);
 
             }

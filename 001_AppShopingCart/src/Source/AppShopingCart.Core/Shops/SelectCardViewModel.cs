@@ -150,6 +150,7 @@ namespace AppShopingCart.Shop
                     newCard.CVV = CVV;
 
                     FirebaseAnalytics.LogEvent("add_payment_info", "PaymentType", "tarjeta_de_credito");
+                    Kart.SelectedCreditCart(newCard);
                     _CreditCardSelectedSubject.OnNext(newCard);
                 }
                 catch
@@ -160,6 +161,7 @@ namespace AppShopingCart.Shop
             else
             {
                 CurrentAction = "Actualizando forma de pago";
+                Kart.SelectedCreditCart(SelectedCreditCard.ToCreditCard());
                 _CreditCardSelectedSubject.OnNext(SelectedCreditCard.ToCreditCard());
             }            
         }

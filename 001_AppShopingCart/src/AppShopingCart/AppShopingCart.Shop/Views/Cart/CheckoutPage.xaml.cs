@@ -75,6 +75,8 @@ namespace AppShopingCart.Shop
             Navigation.PushAsync(new SelectShippingRatePage(parameters));
         }
 
+        private void ShippingRate_Clicked(object sender, EventArgs e) => ShippingRate_Clicked(sender, ViewModel.CheckoutValue.ShippingRateType == "P" ? ShippingRates.Pickup : ViewModel.CheckoutValue.IsExpress ? ShippingRates.Express : ShippingRates.Delivery);
+
         private void ShippingType_Clicked(object sender, EventArgs e)
         {
             var parameters = Parameters.InitWitValue("LocationId", ViewModel.CheckoutValue.LocationId)

@@ -248,7 +248,7 @@ namespace AppShopingCart.Shop
                         Item = true,
                         ShippingRateType = "HD",
                         ShippingRateId = CheckoutValue.Checkout.HDShippingRateId,
-                        AddressId = CheckoutValue.AddressId,
+                        AddressId = AddressId,
                         Notes =Comments2 ?? "",
                         PointD2= PointD2
                     };
@@ -276,7 +276,7 @@ namespace AppShopingCart.Shop
                         Item = true,
                         ShippingRateType = "HD",
                         ShippingRateId = CheckoutValue.Checkout.HDShippingRateId,
-                        AddressId = CheckoutValue.AddressId,
+                        AddressId = AddressId,
                         Notes = Comments2 ?? "",
                         PointD4= PointD4
                     };
