@@ -168,7 +168,7 @@ namespace AndroidHost
                     }
                     return;
                 case InputView input:
-                    var name = InputName(input);
+                    var name = InputName(input) ?? layer.Nodes.LastOrDefault(n => n.Kind == "text")?.Text ?? "entry";
                     var shown = input is Entry entry && entry.IsPassword ? new string('*', (input.Text ?? "").Length) : input.Text;
                     layer.Lines.Add("[" + name + ": " + Clean(shown) + "]");
                     layer.Nodes.Add(new Node("input", name, input));
@@ -201,6 +201,12 @@ namespace AndroidHost
                     return;
                 case WebView web:
                     layer.Lines.Add("web: " + (web.Source is UrlWebViewSource url ? url.Url : web.Source is HtmlWebViewSource ? "(html)" : ""));
+                    return;
+                case Image image when !(image is ZXingBarcodeImageView) && Tappable(image):
+                    AddImage(layer, ImageName(image.Source), image);
+                    return;
+                case FFImageLoading.Forms.CachedImage cached when Tappable(cached):
+                    AddImage(layer, ImageName(cached.Source), cached);
                     return;
                 case ZXingBarcodeImageView barcode:
                     layer.Lines.Add("barcode: " + barcode.BarcodeValue);
@@ -242,6 +248,25 @@ namespace AndroidHost
             }
         }
 
+        static bool Tappable(Element e)
+        {
+            for (; e != null && !(e is Page) && !(e is Cell) && !(e is ItemsView); e = e.Parent)
+            {
+                if (e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() || e is SwipeItemView)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        static void AddImage(Layer layer, string name, View image)
+        {
+            name ??= image.StyleId ?? "image";
+            layer.Lines.Add("(" + name + ")");
+            layer.Nodes.Add(new Node("button", name, image));
+        }
+
         // A list item: its view's lines joined on one line; its parts stay reachable, the item after them.
         static void Item(Element item, Layer layer, string prefix)
         {
@@ -278,11 +303,11 @@ namespace AndroidHost
             layer.Nodes.Add(new Node("toggle", name, view));
         }
 
-        // Material entries show their label, others their placeholder, else their x:Name.
+        // Material entries show their label, others their placeholder, else their x:Name (else the label above them).
         static string InputName(InputView input)
         {
             var label = Clean(input.GetType().GetProperty("LabelText")?.GetValue(input) as string);
-            return label.Length > 0 ? label : Clean(input.Placeholder).Length > 0 ? Clean(input.Placeholder) : input.StyleId ?? "entry";
+            return label.Length > 0 ? label : Clean(input.Placeholder).Length > 0 ? Clean(input.Placeholder) : input.StyleId;
         }
 
         static string MenuText(MenuItem item)
@@ -432,6 +457,9 @@ namespace AndroidHost
                     case SwipeItem swipeItem:
                         swipeItem.OnInvoked();
                         return true;
+                    case SwipeItemView swipeItemView:
+                        swipeItemView.OnInvoked();
+                        return true;
                     case MenuItem menuItem:
                         menuItem.Activate();
                         return true;
@@ -496,6 +524,7 @@ namespace AndroidHost
                 return NotFound(arg);
             }
             var input = (InputView)node.Target;
+            input.Focus();
             input.Text = text;
             if (input is Entry entry)
             {

@@ -666,7 +666,7 @@ namespace ShopApi
                 }
                 else
                 {
-                    var it = Need(Find(items, "key_id", r.Str("itemid")), "El artículo no está en el pedido.");
+                    var it = Need(Find(items, "key_id", r.Str("itemid")) ?? Find(items, "product_key_id", r.Str("productid")), "El artículo no está en el pedido.");
                     if (action == "delete")
                     {
                         it.Remove();

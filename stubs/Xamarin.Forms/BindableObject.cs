@@ -240,7 +240,7 @@ namespace Xamarin.Forms
             OnPropertyChanging(property.PropertyName);
             slot.Value = value;
             slot.IsSet = true;
-            Raise(property, old, value, slot);
+            // As Forms: the binding's source is updated before the change is announced.
             if (!fromBinding && source == ValueSource.Local && slot.Binding != null && !slot.Applying)
             {
                 var mode = slot.Binding.Mode;
@@ -249,6 +249,7 @@ namespace Xamarin.Forms
                     slot.Binding.ApplyToSource(value);
                 }
             }
+            Raise(property, old, value, slot);
         }
 
         void Raise(BindableProperty property, object old, object value, Slot slot)

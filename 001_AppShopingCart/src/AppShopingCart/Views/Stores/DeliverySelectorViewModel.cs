@@ -62,7 +62,7 @@ namespace AppShopingCart.Views.Stores
             ListAddresses = new CustomObservableCollection<SelectItemObject>();
             LoadAddressesCommand = ReactiveCommand.CreateFromTask(LoadAddressesTask);
             AddressSelectedCommand = ReactiveCommand.Create<SelectItemObject>(AddressdSelectedObservable);
-            SaveDeliveryCommand = ReactiveCommand.Create(SaveDelivery);
+            SaveDeliveryCommand = ReactiveCommand.CreateFromTask(SaveDelivery);
 
             _accountService = accountService;
             _cartService = cartService;
@@ -113,7 +113,7 @@ namespace AppShopingCart.Views.Stores
         }
 
 
-        private void SaveDelivery()
+        private async Task SaveDelivery()
         {
             try
             {
@@ -137,7 +137,7 @@ namespace AppShopingCart.Views.Stores
                     ShippingRateType = "D"
                 };
 
-                Observable.Start(async () => await DoRun<BaseResponse>(() => _cartService.ChangeShippingRate(src.LocationId, src.PickupId, src.AddressId, src.ShippingRateType, CancellationToken.None)));
+                await DoRun<BaseResponse>(() => _cartService.ChangeShippingRate(src.LocationId, src.PickupId, src.AddressId, src.ShippingRateType, CancellationToken.None));
 
                 Kart.SelectedShippingRate(src);
                 _shippingRateSelectedSubject.OnNext(src);                              

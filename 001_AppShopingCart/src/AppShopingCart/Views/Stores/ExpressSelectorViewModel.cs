@@ -49,7 +49,7 @@ namespace AppShopingCart.Views.Stores
             
             _cartService = cartService;
             _accountService = accountService;
-            SaveExpressCommand = ReactiveCommand.Create(SaveExpress);
+            SaveExpressCommand = ReactiveCommand.CreateFromTask(SaveExpress);
             ExpressAddressSelectedCommand = ReactiveCommand.Create<SelectItemObject>(AddressdSelectedObservable);
         }
         
@@ -96,7 +96,7 @@ namespace AppShopingCart.Views.Stores
             }
         } 
         
-        private void SaveExpress()
+        private async Task SaveExpress()
         {
             try
             {
@@ -119,7 +119,7 @@ namespace AppShopingCart.Views.Stores
                     ShippingRateType = "DE"
                 };
                
-               Observable.Start(async () => await DoRun(()=>_cartService.ChangeShippingRate(src.LocationId, src.PickupId, src.AddressId, src.ShippingRateType, CancellationToken.None)));
+               await DoRun(()=>_cartService.ChangeShippingRate(src.LocationId, src.PickupId, src.AddressId, src.ShippingRateType, CancellationToken.None));
                Kart.SelectedShippingRate(src);
                _shippingRateSelectedSubject.OnNext(src);
             }

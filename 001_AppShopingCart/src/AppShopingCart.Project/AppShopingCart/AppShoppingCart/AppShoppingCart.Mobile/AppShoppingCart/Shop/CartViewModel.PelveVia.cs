@@ -103,6 +103,7 @@ namespace AppShopingCart.Shop
                 Cart.Tax = info.Tax;
                 Cart.Total = info.CurrentAmount;
                 Cart.MinimumOrder = info.MinimumOrder;
+                UpdateNotifications();
             }
             catch
             {
@@ -209,6 +210,7 @@ namespace AppShopingCart.Shop
                 int itemCounts = Cart.Items.Count;
                 TotalReccord = itemCounts > 0 ? itemCounts : 0;
                 Notifications = cart.Notifications;
+                UpdateNotifications();
 
                 await Kart.RefreshCartAmount(cart.CurrentAmount);
 
