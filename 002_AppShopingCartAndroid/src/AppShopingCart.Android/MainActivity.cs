@@ -25,7 +25,9 @@ namespace AppShopingCart.Droid
             DependencyService.Register<FirebaseAnalyticsService>();
             DependencyService.Register<SalesforceMarketingService>();
 
-            LoadApplication(new App());
+            var app = new App();
+            LoadApplication(app);
+            MainApplication.StartMarketingCloud(this, app.GetMarketingCloudConfig());
         }
     }
 }

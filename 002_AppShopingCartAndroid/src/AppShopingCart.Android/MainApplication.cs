@@ -18,13 +18,11 @@ namespace AppShopingCart.Droid
 
         public static PushModuleConfig MarketingCloud { get; private set; }
 
-        public override void OnCreate()
+        // The Marketing Cloud push module, configured as App.GetMarketingCloudConfig() says.
+        public static void StartMarketingCloud(Context context, MarketingCloudConfiguration config)
         {
-            base.OnCreate();
-            // The Marketing Cloud push module, configured as App.GetMarketingCloudConfig() says (no App exists yet here).
-            var config = MarketingCloudConfiguration.Config;
             MarketingCloud = new MarketingCloudPushConfig(config.ApplicationId);
-            MarketingCloud.Init(this, null, null);
+            MarketingCloud.Init(context, null, null);
         }
 
         // The push module of the MelleVex SDK, given the app's Marketing Cloud application id.

@@ -10,17 +10,7 @@ namespace AppShopingCart.Tests.Jobs
         // Signs in as the demo user and copies "Compra semanal" into the cart from its page (J16's copy).
         static Phone SignedInWithList()
         {
-            var phone = new Phone();
-            if (!phone.WaitFor("==").Contains("[Correo electrónico"))
-            {
-                phone.Do("menu");
-                phone.Do("select Iniciar sesión");
-            }
-            phone.Do("type Correo electrónico demo@shop.example");
-            if (phone.Do("type Contraseña Demo1234").Contains("(Entrar)"))
-            {
-                phone.Do("tap Entrar");
-            }
+            var phone = Phone.SignedIn();
             phone.Do("menu");
             phone.Do("select Mis listas");
             phone.Do("select Compra semanal");

@@ -31,26 +31,11 @@ namespace AppShopingCart.Tests.Jobs
             Locator.CurrentMutable.RegisterConstant<IDialogService>(new DialogService());
         }
 
-        // A guest is asked to sign in first (Home asks for the session); then sign in.
-        static Phone SignedIn()
-        {
-            var phone = new Phone();
-            phone.WaitFor("(Entrar)");
-            phone.Do("type Correo demo@shop.example");
-            phone.Do("type Contraseña Demo1234");
-            if (phone.Screen.Contains("(Entrar)"))
-            {
-                phone.Do("tap Entrar");
-            }
-            phone.WaitFor("tabs:");
-            return phone;
-        }
-
         // J6: categories, delivery badge and cart total; a paid pickup order offers the arrival check-in.
         [Fact]
         public void HomeShowsCategoriesBadgeTotalAndCheckIn()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Do("menu");
             phone.Do("tap Góndolas");
             var home = phone.WaitFor("Despensa");
@@ -69,7 +54,7 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void CategoryListsSortsAndOpensSubcategories()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Do("menu");
             phone.Do("tap Góndolas");
             phone.WaitFor("Despensa");
@@ -88,7 +73,7 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void ProductDetailAddsUpdatesAndMarksFavourite()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Do("menu");
             phone.Do("tap Góndolas");
             phone.WaitFor("Despensa");
@@ -119,7 +104,7 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void ListItemsAddChangeAndRemove()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Do("menu");
             phone.Do("tap Especiales");
             phone.WaitFor("- Arroz Integral 2 Lb | RD$ 135.00 | RD$ 120.00 | (button_add_to_cart)");
@@ -138,7 +123,7 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void MyProductsShowsBuyAgainAndFavourites()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Do("tap Mis productos");
             var mine = phone.WaitFor("# Lácteos");
             Assert.Contains("# COMPRAR NUEVAMENTE...", mine);
@@ -151,7 +136,7 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void SpecialsAreSortedAndFiltered()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Do("menu");
             phone.Do("tap Góndolas");
             phone.WaitFor("Despensa");
@@ -172,7 +157,7 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void SearchFindsProducts()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Do("tap search");
             var found = phone.Do("type Buscar jugo");
             Assert.Contains("2 articulos", found);

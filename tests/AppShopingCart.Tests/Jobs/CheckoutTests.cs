@@ -17,17 +17,7 @@ namespace AppShopingCart.Tests.Jobs
 
         static Phone SignedIn()
         {
-            var phone = new Phone();
-            if (!phone.WaitFor("==").Contains("[Correo electrónico"))
-            {
-                phone.Do("menu");
-                phone.Do("select Iniciar sesión");
-            }
-            phone.Do("type Correo electrónico demo@shop.example");
-            if (phone.Do("type Contraseña Demo1234").Contains("(Entrar)"))
-            {
-                phone.Do("tap Entrar");
-            }
+            var phone = Phone.SignedIn();
             phone.WaitFor("en Tienda Churchill");
             return phone;
         }

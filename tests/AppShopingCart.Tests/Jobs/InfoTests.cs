@@ -13,26 +13,15 @@ namespace AppShopingCart.Tests.Jobs
     {
         static Phone Start(bool signIn)
         {
-            var phone = new Phone();
-            phone.WaitFor("¿Olvidaste tu contraseña?");
             if (signIn)
             {
-                phone.Do("type Correo electrónico demo@shop.example");
-                phone.Do("type Contraseña Demo1234");
+                return Phone.SignedIn();
             }
-            else
-            {
-                phone.Do("back");
-            }
+            var phone = new Phone();
+            phone.WaitFor("¿Olvidaste tu contraseña?");
+            phone.Do("back");
             phone.WaitFor("Góndola");
             return phone;
-        }
-
-        static string Open(Phone phone, string entry, string shows)
-        {
-            phone.Do("menu");
-            phone.Do("select " + entry);
-            return phone.WaitFor(shows);
         }
 
         // J38: a guest asks by card and document (the page's checks first, then ShopApi's answer); signed in, the
@@ -42,7 +31,7 @@ namespace AppShopingCart.Tests.Jobs
         {
             using (var guest = Start(false))
             {
-                Open(guest, "Siremás", "(Consulta)");
+                guest.Open("Siremás", "(Consulta)");
                 Assert.Contains("Siremás es incorrecta o esta incompleta.", guest.Do("tap Consulta"));
                 guest.Do("tap Aceptar");
                 guest.Do("type Siremás 2900000056787");
@@ -57,7 +46,7 @@ namespace AppShopingCart.Tests.Jobs
                 Assert.Contains("320", guest.WaitFor("Luis Gómez"));
             }
             using var phone = Start(true);
-            var card = Open(phone, "Siremás", "barcode: 2900000012349");
+            var card = phone.Open("Siremás", "barcode: 2900000012349");
             Assert.Contains("Ana Pérez", card);
             Assert.Contains("1500", card);
         }
@@ -70,12 +59,12 @@ namespace AppShopingCart.Tests.Jobs
             phone.Do("tap 2 mensajes pendientes");
             phone.WaitFor("- Ofertas De La Semana");
             phone.Do("tap Cerrar");
-            Open(phone, "Especiales", "- Aceite De Soya");
+            phone.Open("Especiales", "- Aceite De Soya");
             phone.Do("select Aceite De Soya");
             phone.WaitFor("(Agregar)");
             phone.Do("tap Agregar");
             phone.Do("tap Cerrar");
-            Open(phone, "Mi carrito", "mensajes pendientes");
+            phone.Open("Mi carrito", "mensajes pendientes");
             phone.Do("tap mensajes pendientes");
             Assert.Contains("- Delivery Express", phone.WaitFor("- Ofertas De La Semana"));
         }
@@ -85,7 +74,7 @@ namespace AppShopingCart.Tests.Jobs
         public void PicksAStoreAndCallsIt()
         {
             using var phone = Start(false);
-            Assert.Contains("- Tienda Santiago", Open(phone, "Nuestras tiendas", "Av. Winston Churchill 1099"));
+            Assert.Contains("- Tienda Santiago", phone.Open("Nuestras tiendas", "Av. Winston Churchill 1099"));
             phone.Do("select Tienda Naco");
             phone.WaitFor("Av. Tiradentes 32");
             Assert.Contains("opened: tel:8095550120", phone.Do("tap 8095550120"));
@@ -100,7 +89,7 @@ namespace AppShopingCart.Tests.Jobs
             foreach (var (entry, path) in new[] { ("Promociones", "promotions"), ("Quanemex DRALEZA", "draleza"), ("Zonas de Cobertura", "zona-cobertura"),
                 ("Sobre nosotros", "sobre-nosotros"), ("Contáctanos", "contactus"), ("Términos y condiciones", "terminos-y-condiciones") })
             {
-                Open(phone, entry, "web: " + phone.ServerUrl + "/site/mobile/" + path);
+                phone.Open(entry, "web: " + phone.ServerUrl + "/site/mobile/" + path);
             }
         }
 
@@ -110,12 +99,12 @@ namespace AppShopingCart.Tests.Jobs
         {
             using var phone = Start(true);
             Assert.Contains("opened: whatsapp://send?phone=+15555550100&text=Deseo una ayuda con", phone.Do("tap Whatapp"));
-            Open(phone, "Especiales", "- Aceite De Soya");
+            phone.Open("Especiales", "- Aceite De Soya");
             phone.Do("select Aceite De Soya");
             phone.WaitFor("(Agregar)");
             phone.Do("tap Agregar");
             phone.Do("tap Cerrar");
-            Open(phone, "Mi carrito", "Aceite De Soya");
+            phone.Open("Mi carrito", "Aceite De Soya");
             phone.Do("tap Proceder a pagar");
             phone.WaitFor("(Cambiar contacto)");
             phone.Do("tap Cambiar contacto");
@@ -131,7 +120,7 @@ namespace AppShopingCart.Tests.Jobs
             phone.Do("tap Realizar pedido");
             phone.WaitFor("Gracias por su compra!");
             phone.Do("tap Continuar Comprando");
-            Open(phone, "Góndolas", "100002 Hacer Check-in");
+            phone.Open("Góndolas", "100002 Hacer Check-in");
             Assert.Contains("opened: whatsapp://send?phone=+15555550100&text=Llegué mi pedido es 100002", phone.Do("tap Hacer Check-in"));
         }
 

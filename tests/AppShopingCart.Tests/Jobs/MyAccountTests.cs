@@ -18,29 +18,12 @@ namespace AppShopingCart.Tests.Jobs
     [Collection("Splat")]
     public class MyAccountTests
     {
-        static Phone SignedIn(string password = "Demo1234")
-        {
-            var phone = new Phone();
-            phone.WaitFor("¿Olvidaste tu contraseña?");
-            phone.Do("type Correo electrónico demo@shop.example");
-            phone.Do("type Contraseña " + password);
-            phone.WaitFor("Góndola");
-            return phone;
-        }
-
-        static string Open(Phone phone, string entry, string shows)
-        {
-            phone.Do("menu");
-            phone.Do("select " + entry);
-            return phone.WaitFor(shows);
-        }
-
         // J32: an empty new address gets AddressValidator's messages; the saved one is edited, then deleted after its confirmation.
         [Fact]
         public void EditsAndDeletesAnAddress()
         {
-            using var phone = SignedIn();
-            Open(phone, "Mis direcciones", "- Casa | Calle Gustavo Mejía Ricart 54");
+            using var phone = Phone.SignedIn();
+            phone.Open("Mis direcciones", "- Casa | Calle Gustavo Mejía Ricart 54");
             phone.Do("tap Agregar dirección");
             phone.WaitFor("Nueva dirección");
             Assert.Contains("Alias es Requerido. Sector es Requerido Dirección (Calle / Número) es Requerido", phone.Do("tap Guardar"));
@@ -62,8 +45,8 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void AddsEditsAndDeletesCards()
         {
-            using var phone = SignedIn();
-            Open(phone, "Mis tarjetas", "XXXX-XXXX-XXXX-1111");
+            using var phone = Phone.SignedIn();
+            phone.Open("Mis tarjetas", "XXXX-XXXX-XXXX-1111");
             phone.Do("tap Agregar dirección");
             Assert.Contains("Nombre de tarjeta es requerido", phone.Do("tap Guardar"));
             phone.Do("tap Aceptar");
@@ -89,13 +72,13 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void AddsAPickupContactFromTheCheckout()
         {
-            using var phone = SignedIn();
-            Open(phone, "Especiales", "- Aceite De Soya");
+            using var phone = Phone.SignedIn();
+            phone.Open("Especiales", "- Aceite De Soya");
             phone.Do("select Aceite De Soya");
             phone.WaitFor("(Agregar)");
             phone.Do("tap Agregar");
             phone.Do("tap Cerrar");
-            Open(phone, "Mi carrito", "Aceite De Soya");
+            phone.Open("Mi carrito", "Aceite De Soya");
             phone.Do("tap Proceder a pagar");
             phone.WaitFor("(Cambiar contacto)");
             phone.Do("tap Cambiar contacto");
@@ -122,8 +105,8 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void ShowsTheAccountAndEditsTheProfile()
         {
-            using var phone = SignedIn();
-            var account = Open(phone, "Mi cuenta", "Puntos: 1500");
+            using var phone = Phone.SignedIn();
+            var account = phone.Open("Mi cuenta", "Puntos: 1500");
             Assert.Contains("Balance: 1,500", account);
             Assert.Contains("Quanemex Cash:", account);
             phone.Do("tap Editar cuenta");
@@ -145,8 +128,8 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void ChangesThePassword()
         {
-            using var phone = SignedIn();
-            Open(phone, "Mi cuenta", "(Cambiar contraseña)");
+            using var phone = Phone.SignedIn();
+            phone.Open("Mi cuenta", "(Cambiar contraseña)");
             phone.Do("tap Cambiar contraseña");
             phone.WaitFor("[Contraseña actual: ]");
             phone.Do("type Contraseña actual Demo1234");
@@ -177,8 +160,8 @@ namespace AppShopingCart.Tests.Jobs
         [Fact]
         public void CancelsTheAccount()
         {
-            using var phone = SignedIn();
-            Open(phone, "Mi cuenta", "(Eliminar cuenta)");
+            using var phone = Phone.SignedIn();
+            phone.Open("Mi cuenta", "(Eliminar cuenta)");
             phone.Do("tap Eliminar cuenta");
             phone.WaitFor("(~Eliminar cuenta~)");
             Assert.Contains("(~Eliminar cuenta~)", phone.Do("type Contraseña Demo1234"));

@@ -17,10 +17,7 @@ namespace AppShopingCart.Tests.Jobs
     {
         static Phone SignedIn(string then = null)
         {
-            var phone = new Phone();
-            phone.WaitFor("¿Olvidaste tu contraseña?");
-            phone.Do("type Correo electrónico demo@shop.example");
-            phone.Do("type Contraseña Demo1234");
+            var phone = Phone.SignedIn();
             phone.WaitFor("Pickup en Tienda Churchill");
             if (then == "orders")
             {

@@ -31,6 +31,25 @@ namespace AppShopingCart.Tests.Support
 
         public string ServerUrl { get; }
 
+        // The demo user signed in on the login page that the home opens for a guest.
+        public static Phone SignedIn(string password = "Demo1234")
+        {
+            var phone = new Phone();
+            phone.WaitFor("¿Olvidaste tu contraseña?");
+            phone.Do("type Correo electrónico demo@shop.example");
+            phone.Do("type Contraseña " + password);
+            phone.WaitFor("tabs:");
+            return phone;
+        }
+
+        // A menu entry's page, once it shows the text.
+        public string Open(string entry, string shows)
+        {
+            Do("menu");
+            Do("select " + entry);
+            return WaitFor(shows);
+        }
+
         // The last screen the host printed.
         public string Screen { get; private set; }
 
