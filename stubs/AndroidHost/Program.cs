@@ -7,6 +7,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reactive;
@@ -37,6 +38,9 @@ namespace AndroidHost
                 _quietMs = quiet;
             }
             HttpWatch.Start();
+            // The phone's locale: a Dominican phone (the app formats its amounts with the current culture).
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("es-DO");
+            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture;
             AppDomain.CurrentDomain.UnhandledException += (s, e) => Console.Error.WriteLine("E/AndroidRuntime: FATAL " + e.ExceptionObject);
             System.Threading.Tasks.TaskScheduler.UnobservedTaskException += (s, e) => Console.Error.WriteLine("W/AndroidHost: unobserved " + e.Exception);
 

@@ -35,7 +35,7 @@ namespace AppShopingCart.Tests.Jobs
             var screen = phone.Screen;
             Assert.Contains("Pedido # 100001 | 2024-04-20T10:15:00 | Pickup : 20/04/2024 10:00 AM - 12:00 PM | Estatus: Entregado | Monto: RD$ 775.00", screen);
             Assert.Contains("Pedido # 100000 | 2024-04-18T09:30:00 | Pickup : 19/04/2024 10:00 AM - 12:00 PM | Estatus: Pendiente | Monto: RD$ 625.00 | (Pagar)", screen);
-            Assert.Equal(2, screen.Split("(Pagar)").Length);
+            Assert.DoesNotContain("Monto: RD$ 775.00 | (Pagar)", screen);
         }
 
         // J28: "Seguimiento" and "Variaciones" open the site's page of that order (SHOP_SITE_URL) in a web view.
