@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Acr.UserDialogs;
 using AppShopingCart.Controls;
 using AppShopingCart.Core;
+#if false // namespaces of another app
 using AppShopingCart.Core.Collections;
 using AppShopingCart.Core.Enums;
 using AppShopingCart.Core.Services;
@@ -13,6 +14,7 @@ using AppShopingCart.Services;
 using AppShopingCart.ViewModels.Contacts;
 using AppShopingCart.ViewModels.Products;
 using AppShopingCart.ViewModels.Stores;
+#endif
 using AppShopingCart.Views;
 using FFImageLoading.Forms;
 using Microsoft.AppCenter;
@@ -30,6 +32,7 @@ namespace AppShopingCart
 {
     public partial class App : Application
     {
+#if false // the members of another app's App; its template builder below is part of the built App
         IUserDialogs _userDialogs;
 
         public App(bool IsArabic = false)
@@ -79,6 +82,7 @@ namespace AppShopingCart
         {
             // Handle when your app resumes
         }
+#endif
 
         private object LoadDataTemplate()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Reactive.Linq;
 using AppShopingCart.Controls;
+#if false // namespaces of another app
 using AppShopingCart.Locals;
 using AppShopingCart.Locals.Catalogue;
 using AppShopingCart.Locals.Cliente;
@@ -13,6 +14,7 @@ using AppShopingCart.Services;
 using AppShopingCart.Services.NavigationService;
 using AppShopingCart.Services.Requests;
 using AppShopingCart.Shared;
+#endif
 using AppShopingCart.TemplateSelector;
 using AppShopingCart.Validators;
 using AppShopingCart.Views;
@@ -24,6 +26,7 @@ namespace AppShopingCart
 {
 	public partial class App : Application
 	{
+#if false // the constructor of another app's App; its template builder below is part of the built App
 		public App()
 		{
 			try
@@ -43,6 +46,7 @@ namespace AppShopingCart
 				LogService.Error(ex, "Application context");
 			}
 		}
+#endif
 		
 		private void CarritoPageCustomCell()
 		{

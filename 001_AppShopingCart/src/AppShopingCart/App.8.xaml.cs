@@ -1,3 +1,4 @@
+#if false // namespaces of another app
 using AppShopingCart.Core.Helper;
 using AppShopingCart.Core.ViewModels;
 using AppShopingCart.Core.ViewModels.Generic;
@@ -5,12 +6,14 @@ using AppShopingCart.Dependency;
 using AppShopingCart.Helper;
 using AppShopingCart.Views.Generic;
 using AppShopingCart.Views.Login;
+#endif
 using Xamarin.Forms;
 
 namespace AppShopingCart
 {
     public partial class App : Application
     {
+#if false // the members of another app's App; its template builder below is part of the built App
         public App()
         {
             InitializeComponent();
@@ -67,6 +70,7 @@ namespace AppShopingCart
             MainPage = new LoginPage();
         }
         #endregion
+#endif
 
         #region Templates
 
