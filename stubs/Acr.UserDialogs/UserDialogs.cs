@@ -128,6 +128,7 @@ namespace Acr.UserDialogs
                 Title = config.Title,
                 Message = config.Message,
                 Buttons = new List<string> { config.CancelText, config.OkText },
+                Ok = config.OkText,
                 Text = Limit(config.Text ?? string.Empty, config.MaxLength)
             };
             if (config.OnTextChanged != null)

@@ -139,12 +139,13 @@ namespace AndroidHost
             {
                 layer.Lines.Add(Clean(dialog.Message));
             }
+            var invalid = dialog.Validate?.Invoke(dialog.Text) == false;
             if (dialog.Text != null)
             {
-                layer.Lines.Add("[prompt: " + dialog.Text + "]" + (dialog.Validate?.Invoke(dialog.Text) == false ? " (invalid)" : ""));
+                layer.Lines.Add("[prompt: " + dialog.Text + "]" + (invalid ? " (invalid)" : ""));
             }
             var buttons = dialog.Buttons.Where(b => b != null).ToList();
-            layer.Lines.Add(string.Join(" ", buttons.Select(b => "(" + b + ")")));
+            layer.Lines.Add(string.Join(" ", buttons.Select(b => invalid && b == dialog.Ok ? "(~" + b + "~)" : "(" + b + ")")));
             layer.Nodes.AddRange(buttons.Select(b => new Node("dialog", b, dialog)));
             return layer;
         }
@@ -432,7 +433,10 @@ namespace AndroidHost
             switch (node.Target)
             {
                 case DeviceDialog dialog:
-                    DeviceDialogs.Answer(dialog, node.Text, dialog.Text);
+                    if (node.Text != dialog.Ok || dialog.Validate?.Invoke(dialog.Text) != false)
+                    {
+                        DeviceDialogs.Answer(dialog, node.Text, dialog.Text);
+                    }
                     return true;
                 case Page tab when node.Kind == "tab":
                     ((TabbedPage)tab.Parent).CurrentPage = tab;

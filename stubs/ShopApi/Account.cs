@@ -105,7 +105,7 @@ namespace ShopApi
             {
                 ["id"] = c["id"], ["cc_name"] = c["cc_name"], ["cc_mask"] = mask, ["cc_exp"] = exp, ["cc_type"] = CardType(n),
                 ["by_default"] = c["by_default"], ["confirmed"] = c["confirmed"], ["cc_cvv"] = "", ["cc_number"] = mask,
-                ["cc_exp_month"] = c["exp_month"], ["cc_exp_year"] = c["exp_year"], ["cc_owner"] = c["cc_owner"], ["billing_addressid"] = ""
+                ["cc_exp_month"] = c["exp_month"], ["cc_exp_year"] = c["exp_year"], ["cc_owner"] = c["cc_name"], ["billing_addressid"] = ""
             };
         }
 
@@ -211,7 +211,6 @@ namespace ShopApi
                 var u = Need(AccountByName(r.StrB64("account")), "No existe una cuenta con ese usuario.");
                 return new JObject { ["message"] = $"Se enviaron las instrucciones para recuperar su contraseña a {u["email"]}." };
             });
-            Post("/auth/confirm", r => new JObject { ["message"] = "Cuenta confirmada." });
             Post("/account", r =>
             {
                 var user = r.Str("account")?.Trim();
@@ -263,7 +262,7 @@ namespace ShopApi
                     ["account"] = ProfileDto(u), ["address"] = Addresses(u)["address"],
                     ["loyalty"] = l != null ? LoyaltyDto(l) : new JObject { ["error"] = true, ["name"] = "", ["balance"] = 0, ["puntos"] = "0", ["detalle"] = new JArray() },
                     ["preference"] = new JObject { ["shipping_rate"] = RateName(S(sh["shipping_type"])), ["location"] = ShippingTag(u) },
-                    ["quanemex_cash"] = new JObject { ["credito"] = 0, ["balance"] = (int)N(u["cash_balance"]) }
+                    ["quanemex_cash"] = new JObject { ["credito"] = (int)N(u["cash_credit"]), ["balance"] = (int)N(u["cash_balance"]) }
                 };
             });
             Post("/account/profile", r =>
@@ -288,7 +287,7 @@ namespace ShopApi
                 return new JObject { ["message"] = "Sus datos fueron actualizados." };
             });
             Get("/account/profile/balance", r => new JObject { ["balance"] = Points(r.User) });
-            Func<Req, JObject> password = r =>
+            Post("/account/profile/new-password", r =>
             {
                 var u = r.User;
                 if (S(u["password"]) != r.StrB64("current_password"))
@@ -302,9 +301,7 @@ namespace ShopApi
                 }
                 u["password"] = r.StrB64("new_password");
                 return new JObject { ["message"] = "Su contraseña fue cambiada." };
-            };
-            Post("/account/profile/new-password", password);
-            Post("/account/new-password", password);
+            });
             Get("/account/profile/{document}/check-document", r =>
             {
                 var doc = (r.Header("document") ?? r.Route("document"))?.Replace("-", "").Trim();
@@ -457,7 +454,7 @@ namespace ShopApi
                 var arr = (JArray)u["cards"];
                 var c = new JObject
                 {
-                    ["id"] = NewId("cc"), ["number"] = n, ["cc_name"] = CardType(n) + " " + n.Substring(n.Length - 4), ["cc_owner"] = r.StrB64("name"),
+                    ["id"] = NewId("cc"), ["number"] = n, ["cc_name"] = r.StrB64("name"),
                     ["exp_month"] = r.StrB64("exp_month"), ["exp_year"] = r.StrB64("exp_year"), ["by_default"] = 0, ["confirmed"] = "1"
                 };
                 arr.Add(c);
@@ -467,7 +464,6 @@ namespace ShopApi
                 }
                 return new JObject { ["data"] = CardDto(c) };
             });
-            Get("/account/creditcard/{id}/details", r => new JObject { ["data"] = CardDto(Card(r.User, r.RouteB64("id"))) });
             Post("/account/creditcard/{id}/update", r =>
             {
                 var u = r.User;
@@ -477,18 +473,13 @@ namespace ShopApi
                 c["exp_year"] = r.StrB64("exp_year");
                 if (!Empty(r.StrB64("name")))
                 {
-                    c["cc_owner"] = r.StrB64("name");
+                    c["cc_name"] = r.StrB64("name");
                 }
                 if ((int)N(r.Body["by_default"]) == 1)
                 {
                     MakeDefault((JArray)u["cards"], c, 1);
                 }
                 return new JObject { ["message"] = "Tarjeta actualizada." };
-            });
-            Post("/account/creditcard/{id}/confirm", r =>
-            {
-                Card(r.User, r.RouteB64("id") ?? r.StrB64("key"))["confirmed"] = "1";
-                return new JObject { ["message"] = "Tarjeta confirmada." };
             });
             Post("/account/creditcard/{id}/remove", r =>
             {
@@ -500,12 +491,6 @@ namespace ShopApi
                     MakeDefault(arr, (JObject)arr[0], 1);
                 }
                 return new JObject { ["message"] = "Tarjeta eliminada." };
-            });
-            Post("/account/creditcard/{id}/default", r =>
-            {
-                var u = r.User;
-                MakeDefault((JArray)u["cards"], Card(u, r.RouteB64("id") ?? r.StrB64("key")), 1);
-                return Cards(u);
             });
 
             Get("/account/favorite", r =>

@@ -489,10 +489,6 @@ namespace ShopApi
                 var pay = r.Body["payment"] as JObject;
                 var cc = pay?["cc"] as JObject;
                 var paid = !Empty(S(cc?["id"]));
-                if (paid)
-                {
-                    PayWith(u, cc);
-                }
                 var sh = u["shipping"];
                 var orders = new List<JObject>();
                 foreach (var dist in new[] { 1, 2, 4 })
@@ -516,7 +512,7 @@ namespace ShopApi
                             ["price"] = Product(S(l["productid"]))["price"], ["not_replace"] = l["not_replace"], ["comment"] = l["comment"]
                         }))
                     };
-                    if (dist == 1)
+                    if (dist == 1 && type != "DE")
                     {
                         o["locationslotid"] = S(d["locationslotid"]);
                         o["timeslot"] = SlotText(S(d["locationslotid"]));
@@ -543,6 +539,11 @@ namespace ShopApi
                 {
                     throw Fail("Los puntos no pueden exceder el monto del pedido.");
                 }
+                var due = orders.Sum(o => N(Totals(o)["total_amount"]));
+                if (paid && due > 0)
+                {
+                    PayWith(u, cc);
+                }
                 var l = LoyaltyOf(u);
                 if (l != null)
                 {
@@ -553,6 +554,7 @@ namespace ShopApi
                 foreach (var o in orders)
                 {
                     o["codigo"] = (code++).ToString();
+                    o["paid"] = paid || due == 0;
                     o["transaction"] = transaction;
                     ((JArray)u["orders"]).Add(o);
                 }

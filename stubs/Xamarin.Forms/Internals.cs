@@ -16,6 +16,7 @@ namespace Xamarin.Forms.Internals
         public IList<string> Buttons = new List<string>();
         public string Text;                 // non-null for a prompt: the text typed so far
         public Func<string, bool> Validate; // prompts: called on each typed text; false disables the OK button
+        public string Ok;                   // prompts: the OK button's text
         public TaskCompletionSource<string> Result;  // answered with the tapped button's text (null = dismissed)
     }
 

@@ -496,7 +496,7 @@ namespace Xamarin.Forms
         {
             var dialog = new DeviceDialog
             {
-                Title = title, Message = message, Buttons = new List<string> { accept, cancel }, Text = initialValue ?? "",
+                Title = title, Message = message, Buttons = new List<string> { accept, cancel }, Ok = accept, Text = initialValue ?? "",
                 Validate = maxLength < 0 ? (Func<string, bool>)null : t => (t ?? "").Length <= maxLength
             };
             var result = await DeviceDialogs.Show(dialog);

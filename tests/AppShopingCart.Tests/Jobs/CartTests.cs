@@ -44,7 +44,7 @@ namespace AppShopingCart.Tests.Jobs
             phone.WaitFor("RD$ 640.00");
             Assert.DoesNotContain("por debajo del minimo", phone.Screen);
             Assert.Contains("(button_check) | No sustituir", phone.Do("tap No sustituir"));
-            phone.Do("tap Comentario");
+            Assert.Contains("(~Guardar~)", phone.Do("tap Comentario"));
             phone.Do("type Bien empacado");
             phone.Do("tap Guardar");
             Assert.Contains("== Pago", phone.Do("tap Proceder a pagar"));

@@ -74,7 +74,8 @@ namespace AppShopingCart.Tests.Jobs
             phone.WaitFor("Express en Casa");
         }
 
-        // J18 (+J23's valid amount): the preview, the validators' messages, then an order that ShopApi creates.
+        // J18 (+J23's valid amount): the preview, the validators' messages, then an order that ShopApi creates, all paid
+        // with points (no card charged).
         [Fact]
         public void CheckoutShowsWhatIsMissingThenCreatesTheOrder()
         {
@@ -95,10 +96,9 @@ namespace AppShopingCart.Tests.Jobs
             phone.Do("tap Aceptar");
 
             phone.Do("toggle Usar puntos");
-            phone.Do("type ingresa tus puntos aquí 300");
+            phone.Do("type ingresa tus puntos aquí 765");
             phone.Do("tap APLICAR");
-            Assert.Contains("Total: RD$465.00", phone.WaitFor("Puntos aplicados: 300"));
-            phone.Do("type CVV 123");
+            Assert.Contains("Total: RD$0.00", phone.WaitFor("Puntos aplicados: 765"));
             var done = phone.Do("tap Realizar pedido");
             Assert.Contains("Gracias por su compra!", done);
             Assert.Contains("PEDIDO  100002 | Pickup", done);
@@ -109,10 +109,11 @@ namespace AppShopingCart.Tests.Jobs
             phone.Do("tap Agregar");
             phone.Do("tap Aceptar");
             phone.Do("tap Total");
-            Assert.Contains("Puntos disponibles: 1200", phone.Do("tap Proceder a pagar"));
+            Assert.Contains("Puntos disponibles: 735", phone.Do("tap Proceder a pagar"));
         }
 
-        // J19: the shipping-rate selector (pickup store, delivery) and the home-delivery address reach the checkout and ShopApi.
+        // J19: the shipping-rate selector (pickup store, delivery, express) and the home-delivery address reach the checkout
+        // and ShopApi; an express order needs no time slot.
         [Fact]
         public void ShippingRateStoreAndAddressReachTheCheckout()
         {
@@ -129,8 +130,11 @@ namespace AppShopingCart.Tests.Jobs
 
             phone.Do("tap Cambiar dirección");
             Assert.Contains("Envío a domicilio: Calle Gustavo Mejía Ricart 54", phone.Do("tap Usar esta Dirección"));
-            phone.Restart();
-            phone.WaitFor("Delivery en Casa");
+            phone.Do("tap Cambiar entrega");
+            phone.Do("tap Express");
+            Assert.Contains("Entrega: Express", phone.Do("tap Aplicar Envio"));
+            phone.Do("type CVV 123");
+            Assert.Contains("- PEDIDO  100002 | Express | Calle Gustavo Mejía Ricart 54", phone.Do("tap Realizar pedido"));
         }
 
         // J20: a new contact added from the popup, then chosen in it.

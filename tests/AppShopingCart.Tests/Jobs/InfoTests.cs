@@ -49,6 +49,7 @@ namespace AppShopingCart.Tests.Jobs
             var card = phone.Open("Siremás", "barcode: 2900000012349");
             Assert.Contains("Ana Pérez", card);
             Assert.Contains("1500", card);
+            Assert.Contains("- Compra en Tienda Churchill | 2024-04-20 | 500 | 1500", card);
         }
 
         // J39: the home's message line and the cart's both open the notifications from ShopApi.

@@ -55,13 +55,14 @@ namespace AppShopingCart.Tests.Jobs
             phone.Do("type MM/YY 11/29");
             phone.Do("type CVV 123");
             phone.Do("tap Guardar");
-            Assert.Contains("XXXX-XXXX-XXXX-0004 | vencimiento | MASTERCARD 0004 | 11/29", phone.WaitFor("toast: Tarjeta guardada"));
+            Assert.Contains("XXXX-XXXX-XXXX-0004 | vencimiento | Ana Perez | 11/29", phone.WaitFor("toast: Tarjeta guardada"));
 
             phone.Do("tap {Edit}");
             phone.WaitFor("[Número de tarjeta: XXXX-XXXX-XXXX-1111]");
+            phone.Do("type Nombre en la tarjeta Ana M Perez");
             phone.Do("type MM/YY 10/31");
             phone.Do("tap Guardar");
-            Assert.Contains("XXXX-XXXX-XXXX-1111 | vencimiento | Visa Ana | 10/31", phone.WaitFor("toast: Tarjeta actualizada."));
+            Assert.Contains("XXXX-XXXX-XXXX-1111 | vencimiento | Ana M Perez | 10/31", phone.WaitFor("toast: Tarjeta actualizada."));
 
             Assert.Contains("¿Estas seguro que deseas borrar la  tarjeta XXXX-XXXX-XXXX-1111 ?", phone.Do("tap {Delete}"));
             phone.Do("tap Si");
@@ -108,7 +109,7 @@ namespace AppShopingCart.Tests.Jobs
             using var phone = Phone.SignedIn();
             var account = phone.Open("Mi cuenta", "Puntos: 1500");
             Assert.Contains("Balance: 1,500", account);
-            Assert.Contains("Quanemex Cash:", account);
+            Assert.Contains("Quanemex Cash: 2,500", account);
             phone.Do("tap Editar cuenta");
             phone.WaitFor("<Tipo de factura: Factura de Consumo>");
             phone.Do("type Nombre(s) Ana María");
