@@ -1,4 +1,4 @@
-// The item templates of the App's resources that stand as code (issue 10): the builders of App.cs, App.2, App.5, App.6,
+// The item templates of the App's resources that stand as code: the builders of App.cs, App.2, App.5, App.6,
 // App.7, App.8.xaml.cs and AppShopingCart/App.3, App.4.xaml.cs, built as parts of this App.
 using AppShopingCart.Controls;
 using AppShopingCart.Fonts;

@@ -112,6 +112,7 @@ namespace AppShopingCart.Account {
             Dialog.ShowToast(response.Message);
 
             this.SendToBus(this, new RegisterSuccessfully());
+            await Application.Current.MainPage.Navigation.PopModalAsync();
           }
         } catch (Exception) {
           Dialog.ShowToast(AppResources.error_msj);

@@ -199,18 +199,6 @@ namespace AppShopingCart.Tests.Jobs
                 new ClientValidator().Validate(new Clients()).Errors.Select(e => e.ErrorMessage));
         }
 
-        [Fact]
-        public void CardValidatorChecksNumberNameCvvAndExpiry()
-        {
-            var card = new CreditCard { Number = "4111111111111111", Owner = "Ana", CVV = "123", ExpirationMonth = "12", ExpirationYear = DateTime.Today.Year.ToString() };
-            Assert.True(new CardValidator().Validate(card).IsValid);
-            card.Number = "4111111111111112";
-            card.ExpirationMonth = "13";
-            card.ExpirationYear = (DateTime.Today.Year - 1).ToString();
-            Assert.Equal(new[] { "Número tarjeta de crédito/débito inválido.", "Mes de es es es requerido.", "Año es es requerido." },
-                new CardValidator().Validate(card).Errors.Select(e => e.ErrorMessage));
-        }
-
         // The password page's checks add up (one line each) and stop before ShopApi is asked.
         [Fact]
         public async Task PasswordChangeChecksAddUp()

@@ -31,7 +31,7 @@ namespace AppShopingCart.Core.Services
                     break;
             }
 
-            // Settings of this machine: they point the app at another server and site (DESIGN §4).
+            // Settings of this machine: when set, they point the app at another server and site.
             _serverUrl = System.Environment.GetEnvironmentVariable("SHOP_API_URL") ?? _serverUrl;
             _siteUrl = System.Environment.GetEnvironmentVariable("SHOP_SITE_URL") ?? _siteUrl;
         }

@@ -68,7 +68,6 @@ namespace AppShopingCart.Shop
             LoadDateSlotCommand = ReactiveCommand.CreateFromTask(LoadDateSlotTask);
             TimeSlotSelectedCommand = ReactiveCommand.Create<SelectItemObject>(ItemSelectedTask);
             SaveTimeSlotCommand = ReactiveCommand.Create(SaveTask);
-            this.WhenAnyValue(x => x.dateSlotSelectedItem).Where(x => x != null).Select(_ => Unit.Default).InvokeCommand(LoadTimeSlotCommand);
         }
 
 

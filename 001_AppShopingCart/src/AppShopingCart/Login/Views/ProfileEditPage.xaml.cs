@@ -143,7 +143,7 @@ namespace AppShopingCart.Account
         {
             base.OnAppearing();
 
-            this.Subscribe<ProfileEditViewModel, RegisterSuccessfully>(nameof(RegisterSuccessfully), (x, y) => DismissPage());
+            this.Subscribe<RegisterViewModel, RegisterSuccessfully>(nameof(RegisterSuccessfully), (x, y) => DismissPage());
 
             await ViewModel?.OnAppearing();
         }
@@ -154,7 +154,7 @@ namespace AppShopingCart.Account
             base.OnDisappearing();
 
 
-            this.Unsubscribe<ProfileEditViewModel, RegisterSuccessfully>(nameof(RegisterSuccessfully));
+            this.Unsubscribe<RegisterViewModel, RegisterSuccessfully>(nameof(RegisterSuccessfully));
         }
         private void OnRegisterSuccessfull(RegisterViewModel arg1, RegisterSuccessfully arg2)
         {
