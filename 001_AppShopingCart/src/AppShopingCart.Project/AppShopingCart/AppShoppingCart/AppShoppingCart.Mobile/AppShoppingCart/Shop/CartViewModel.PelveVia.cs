@@ -177,7 +177,7 @@ namespace AppShopingCart.Shop
 
                     try
                     {
-                        await DoRun(() => _cartService.UpdateItemSetting(Item.CartId, Item.notReplace, Item.Comment, ct));
+                        await DoRun(() => _cartService.UpdateItemSetting(Item.CartId, Item.notReplace, Item.Comment, CancellationToken.None));
                     }
                     catch
                     {
@@ -323,7 +323,7 @@ namespace AppShopingCart.Shop
                 {
                     if (result)
                     {
-                        await OnCartEmptyTask(ct);
+                        await OnCartEmptyTask(CancellationToken.None);
                     }
                 }
             };
