@@ -147,6 +147,7 @@ namespace AppShopingCart.Account
         {
             Observable
             .Start(() => { })
+            .ObserveOn(RxApp.MainThreadScheduler)
             .Do((X) => MyAddress.Clear())
             .InvokeCommand(LoadMyAddressCommand);
         }
