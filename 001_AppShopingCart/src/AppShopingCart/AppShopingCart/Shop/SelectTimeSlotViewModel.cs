@@ -78,9 +78,9 @@ namespace AppShopingCart.Shop
                 if (currentLocationslotId == ItemObject?.Id)
                     return;
 
-                currentLocationslotId = ItemObject.Id;
-                if (ListTimeSlots.FirstOrDefault(a => a.Id.Equals(currentLocationslotId)).IsAvailable)
+                if (ListTimeSlots.FirstOrDefault(a => a.Id.Equals(ItemObject.Id)).IsAvailable)
                 {
+                    currentLocationslotId = ItemObject.Id;
                     ListTimeSlots.FirstOrDefault(a => a.IsSelected).IsSelected = false;
                     ListTimeSlots.FirstOrDefault(a => a.Id.Equals(currentLocationslotId)).IsSelected = true;
                 }
