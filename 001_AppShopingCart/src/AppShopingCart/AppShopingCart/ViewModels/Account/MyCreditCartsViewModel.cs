@@ -57,7 +57,7 @@ namespace AppShopingCart.Account
                           MyCreditCards.Clear();
                           var items                 = await _accountService.GetMySaveCards(ct);
                           var creditCardItemObjects = items?.Safe().Select(x => x.ToCreditCardItem(DeleteCCCommand, CreditCardEditCommand)).ToList();
-                          TotalReccord = creditCardItemObjects.Count;
+                          TotalReccord = creditCardItemObjects?.Count ?? 0;
                           MyCreditCards.AddRange(creditCardItemObjects.Safe());
                       });
             }
