@@ -282,7 +282,7 @@ namespace AppShopingCart
                 Page = NextPage;
                 ShowLoading = true;
 
-                var response = await DoRun(() => _productService.SearchProducts(SearchTerm, Page, LastSearchParams.SortedBy));
+                var response = await DoRun(() => _productService.SearchProducts(LastSearchParams.SearchTerms, Page, LastSearchParams.SortedBy));
 
                 if (response is null) 
                     return Enumerable.Empty<ProductItem>();
