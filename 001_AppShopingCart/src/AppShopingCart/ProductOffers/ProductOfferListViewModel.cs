@@ -76,7 +76,7 @@ namespace AppShopingCart.Products
         {
             IsInit = true;
             
-            Observable.Start(async () => await GetInitData(CancellationToken.None));
+            Observable.Start(async () => await GetInitData(CancellationToken.None), RxApp.MainThreadScheduler);
         }
 
         private async Task GetInitData(CancellationToken ct)
