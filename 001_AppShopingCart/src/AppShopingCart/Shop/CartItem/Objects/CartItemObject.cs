@@ -148,6 +148,8 @@ namespace AppShopingCart.Shop
                 ProductTypeId = ProductTypeId,
                 ProductTypeDecimal = ProductTypeDecimal,
                 Distribution = Distribution,
+                Notes = Comment,
+                NotReplace = notReplace,
                 IsValid = IsValid
             };
         }
