@@ -139,7 +139,7 @@ namespace AppShopingCart
             {
                 MyOrders.Clear();
 
-                DoRun(async () =>
+                await DoRun(async () =>
                 {
                     var response = await _acountService.GetMyOrderHistory(ct);
                     var orders = (response?.Orders.Safe().Select(order => order.ToOrderSummaryItem(this.AddToCartCommand, ViewDeliveryCommand, ViewModifyCommand, ViewVariationCommand, ViewPayOrderCommand)).ToList()) ?? new List<OrderSummaryItem>(0);
