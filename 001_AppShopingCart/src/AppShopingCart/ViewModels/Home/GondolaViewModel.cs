@@ -77,7 +77,7 @@ namespace AppShopingCart
                    });
 
             Session.CurrentUser
-                   .Select(a => a != null)
+                   .Select(_ => Unit.Default)
                    .InvokeCommand(this, vm => vm.RefreshBalanceCommand);
         }
         #endregion
