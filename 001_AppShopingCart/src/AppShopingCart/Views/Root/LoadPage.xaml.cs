@@ -17,7 +17,9 @@ namespace AppShopingCart.Views.Root
         protected override async void OnAppearing()
         {
             base.OnAppearing();
-            await LocatorService.GetSession()?.RefreshLogin();
+            var session = LocatorService.GetSession();
+            if (session != null)
+                await session.RefreshLogin();
 
             (Application.Current as App)?.GoToMainPage();
         }
