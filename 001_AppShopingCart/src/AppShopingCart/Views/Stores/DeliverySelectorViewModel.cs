@@ -79,6 +79,7 @@ namespace AppShopingCart.Views.Stores
             Observable
             .Start(() => { })
             .Throttle(TimeSpan.FromMilliseconds(600))
+            .ObserveOn(RxApp.MainThreadScheduler)
             .InvokeCommand(this, vm => vm.LoadAddressesCommand);
         }
         async Task LoadAddressesTask(CancellationToken ct)
