@@ -71,6 +71,8 @@ namespace AppShopingCart.Views.Stores
                 if(ExpressAddresses.Count > 0)
                     if (!ExpressAddresses.Any(a => a.IsSelected)) ExpressAddresses.First().IsSelected = true;
                 _currentAddressId = _addresses.Where(x => x.IsDefault.Equals(true)).FirstOrDefault()?.AddressId;
+                if (string.IsNullOrEmpty(_currentAddressId))
+                    _currentAddressId = ExpressAddresses.FirstOrDefault(a => a.IsSelected)?.Id;
             }
             catch
             {
