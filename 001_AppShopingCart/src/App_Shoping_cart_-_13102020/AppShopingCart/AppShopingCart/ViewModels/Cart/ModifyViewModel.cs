@@ -352,15 +352,23 @@ namespace AppShopingCart
                     Message = "¡No podrás revertir esto, y su pago sera reversado en un lapso de 24 a 72 horas.",
                     OnAction = async result =>
                     {
-                        if (result)
+                        try
                         {
-                            var rquest = new OrderCancelRequest
+                            if (result)
                             {
-                                OrderId = _orderAction.OrderId.Encoded()
-                            };
-                            var task = _accountService.OrderCancel(rquest, ct);
-                            await DoRun(() => task);
-                            SendToBus(this, new SuccessfullMessage());
+                                var rquest = new OrderCancelRequest
+                                {
+                                    OrderId = _orderAction.OrderId.Encoded()
+                                };
+                                var task = _accountService.OrderCancel(rquest, ct);
+                                await DoRun(() => task);
+                                SendToBus(this, new SuccessfullMessage());
+                            }
+                        }
+                        catch (Exception e)
+                        {
+                            Console.WriteLine($"[MyOrdersViewModel.LoadMyOrdersTask()] App Crashed: {e}");
+                            Dialog.ShowToast(AppResources.error_msj);
                         }
                     }
                 };
@@ -382,7 +390,7 @@ namespace AppShopingCart
         {
             try
             {
-                if (!ProductCollection.Count.Equals(0)) return Unit.Default;
+                if (!ProductCollection.Count.Equals(0)) ProductCollection.Clear();
 
                 Page = 0;
                 var task = _productService.SearchProducts(SearchTerm, Page, null, null, ct);
