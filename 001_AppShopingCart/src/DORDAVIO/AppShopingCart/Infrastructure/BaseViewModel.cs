@@ -20,6 +20,7 @@ namespace AppShopingCart
     {
         bool _login = true;
         private bool _loaded;
+        private EventHandler<ConnectivityChangedEventArgs> _connectivityHandler;
 
         protected Parameters Parameters { get; set; }
 
@@ -93,12 +94,22 @@ namespace AppShopingCart
 
 
             IsConnectedToInternet = Connectivity.NetworkAccess == NetworkAccess.Internet;
-            Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
+            var weakSelf = new WeakReference<BaseViewModel>(this);
+            EventHandler<ConnectivityChangedEventArgs> handler = null;
+            handler = (s, e) =>
+            {
+                if (weakSelf.TryGetTarget(out var vm))
+                    vm.Connectivity_ConnectivityChanged(s, e);
+                else
+                    Connectivity.ConnectivityChanged -= handler;
+            };
+            _connectivityHandler = handler;
+            Connectivity.ConnectivityChanged += handler;
         }
 
         ~BaseViewModel()
         {
-            Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
+            Connectivity.ConnectivityChanged -= _connectivityHandler;
         }
 
         protected async Task DoRun(Func<Task> task)
