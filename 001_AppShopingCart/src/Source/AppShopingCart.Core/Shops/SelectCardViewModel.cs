@@ -103,7 +103,11 @@ namespace AppShopingCart.Shop
                                       .ToList();
 
                 if (!string.IsNullOrWhiteSpace(Id))
-                    list.FirstOrDefault(a => a.Id.Equals(Id)).IsSelected = true;
+                {
+                    var current = list.FirstOrDefault(a => a.Id.Equals(Id));
+                    if (current != null)
+                        current.IsSelected = true;
+                }
 
                 var isSelect = list.Any(a => a.IsSelected);
 
