@@ -126,6 +126,7 @@ namespace AppShopingCart
                 
                 TotalReccord = shoppingLists.Count();
 
+                MyShoppingLists.Clear();
                 MyShoppingLists.AddRange(shoppingLists.Safe().Select(list => new ShoppingLists(list, CopyListToCartCommand, RemoveListCommand)));
             }
             catch(Exception)
@@ -136,8 +137,7 @@ namespace AppShopingCart
 
         private void InvokeLoadListCommand()
         {
-            System.Reactive.Linq.Observable.Start(() => { })
-				.Do(X => MyShoppingLists.Clear())
+            System.Reactive.Linq.Observable.Start(() => { }, RxApp.MainThreadScheduler)
 				.InvokeCommand(LoadListCommand);
         }
     }
