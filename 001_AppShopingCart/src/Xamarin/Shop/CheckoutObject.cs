@@ -101,21 +101,21 @@ namespace AppShopingCart.Shop
 
         public bool IsExpress => isExpress.Value;
 
-        public CheckoutObject()
+        public CheckoutObject() : this(null)
         {
         }
 
         public CheckoutObject(CartCheckout dto)
         {
-            if (dto == null)
-                return;
-
             this.WhenAnyValue(a => a.TimeSlotDate, a => a.TimeSlotTime, (date, time) => $"{date} {time}")
                 .ToProperty(this, x => x.TimeSlotFormatted, out timeSlotFormatted, string.Empty);
 
             this.WhenAnyValue(a => a.ShippingRateType)
                 .Select(x => string.Equals(x?.Trim(), "DE", StringComparison.InvariantCultureIgnoreCase))
                 .ToProperty(this, x => x.IsExpress, out isExpress, initialValue: false);
+
+            if (dto == null)
+                return;
 
             Checkout = dto;
             Distributionid1 = dto.Distributionid1;
@@ -148,9 +148,9 @@ namespace AppShopingCart.Shop
             Shipping = dto.Shipping;
             Taxes = dto.Taxes;
 
-            DeliveryTag = dto.ShippingRateType.Equals("P") ? dto.PickupTag : dto.AddressTag;
-            Delivery = dto.ShippingRateType.Equals("P") ? dto.Location : "";
-            DeliveryAddress = dto.ShippingRateType.Equals("P") ? dto.LocationAddress : dto.AddressSector;
+            DeliveryTag = "P".Equals(dto.ShippingRateType) ? dto.PickupTag : dto.AddressTag;
+            Delivery = "P".Equals(dto.ShippingRateType) ? dto.Location : "";
+            DeliveryAddress = "P".Equals(dto.ShippingRateType) ? dto.LocationAddress : dto.AddressSector;
 
             DisplayCCType = "icon_cc_" + dto.CCType + ".png";
             CompletedPayment = string.IsNullOrEmpty(dto.CCId);
