@@ -96,13 +96,13 @@ namespace AppShopingCart.Views.Account
                         //SET CORRESPONDE LOGO CARD
                         if (type != CardType.Unknown)
                         {
-                            ViewModel.LogoCreditCard.Source = new FontImageSource
+                            Device.BeginInvokeOnMainThread(() => ViewModel.LogoCreditCard.Source = new FontImageSource
                             {
                                 FontFamily = IconExtention.GetIconFontFamily(IconExtention.FontAwesomeType.brand),
                                 Glyph = CreditCardItemObject.GetLogo(type),
                                 Size = 40,
                                 Color = Color.White
-                            };
+                            });
                         }
                     });
                 }
