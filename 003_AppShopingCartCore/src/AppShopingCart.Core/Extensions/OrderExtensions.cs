@@ -5,6 +5,7 @@ using AppShopingCart.Core.Services.Dto;
 using AppShopingCart.Core.Services.Response;
 using System.Linq;
 using System;
+using System.Globalization;
 using AppShopingCart.Core.Services.Request;
 
 namespace AppShopingCart.Core.Extensions
@@ -68,13 +69,13 @@ namespace AppShopingCart.Core.Extensions
                 ImageUrl = ImageUrl + dto.Thumbs,
                 Category = dto.Category,
                 Catalog = dto.Catalog,
-                Price = (dto.Price == null ? decimal.Zero : decimal.Parse(dto.Price)),
-                Minimum = (dto.Minimum == null ? decimal.Zero : decimal.Parse(dto.Minimum)),
+                Price = (dto.Price == null ? decimal.Zero : decimal.Parse(dto.Price, CultureInfo.InvariantCulture)),
+                Minimum = (dto.Minimum == null ? decimal.Zero : decimal.Parse(dto.Minimum, CultureInfo.InvariantCulture)),
                 ProductTypeId = (dto.ProductTypeId == null ? 0 : int.Parse(dto.ProductTypeId)),
                 NotReplace = dto.NotReplace == "1",
                 Notes = dto.Notes,
                 ProductId = dto.ProductId,
-                Quantity = (dto.Quantity == null ? decimal.Zero : decimal.Parse(dto.Quantity)),
+                Quantity = (dto.Quantity == null ? decimal.Zero : decimal.Parse(dto.Quantity, CultureInfo.InvariantCulture)),
                 ItemId = dto.ItemId
             };
          }
