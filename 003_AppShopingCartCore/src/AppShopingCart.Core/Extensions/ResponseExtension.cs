@@ -26,7 +26,7 @@ namespace AppShopingCart.Core.Extensions
         public static BaseResponse ValidateAndReturnResponse(this BaseResponse response, bool ignoreErrors = false)
         {
             if (ignoreErrors)
-                return null;
+                return response;
 
             if (response == null)
                 throw new System.Exception("ValidateResponse() Received null Response object.");
