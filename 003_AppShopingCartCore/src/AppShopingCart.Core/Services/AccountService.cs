@@ -447,8 +447,10 @@ namespace AppShopingCart.Core.Services
         {
             ValidateInternet(true);
 
-            await _accountApi.OrderModify(Token, request.OrderId, GetSource(), GetHash(true),
+            var result = await _accountApi.OrderModify(Token, request.OrderId, GetSource(), GetHash(true),
                 request);
+
+            result.ValidateResponse();
 
             return new BaseResponse();
         }

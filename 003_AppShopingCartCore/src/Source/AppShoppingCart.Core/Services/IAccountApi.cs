@@ -69,7 +69,7 @@ namespace AppShopingCart.Core.Services
         Task<OrderResponse> GetOrder(string token, string id, [Header("source")] string source, [Header("client")] string client);
 
         [Post("/account/order/{id}/modify/{token}")]
-        Task OrderModify(string token, string id, [Header("source")] string source, [Header("client")] string client, [Body] OrderModifyRequest orderModifyRequest);
+        Task<BaseResponse> OrderModify(string token, string id, [Header("source")] string source, [Header("client")] string client, [Body] OrderModifyRequest orderModifyRequest);
 
         [Post("/account/order/{id}/modify/item/{token}")]
         Task<OrderItemResponse> ModifyItem(string id, string token, [Header("source")] string source, [Header("client")] string client, [Header("tmpkey")] string tmpkey, [Body] OrderItemRequest request);
