@@ -22,7 +22,7 @@ namespace AppShopingCart.Core.Models.Setting
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id == null ? 0 : Id.GetHashCode();
         }
     }
 }
