@@ -38,7 +38,7 @@ namespace AppShopingCart.Tools
         }
         private void StartGetNotifications()
         {
-            Observable.Start(() => { }).InvokeCommand(LoadNotificationsCommand);
+            Observable.Start(() => { }, RxApp.MainThreadScheduler).InvokeCommand(LoadNotificationsCommand);
         }
         private async Task LoadNotificationsTask(CancellationToken ct)
         {

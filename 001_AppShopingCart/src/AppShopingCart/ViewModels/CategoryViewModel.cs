@@ -121,7 +121,7 @@ namespace AppShopingCart
         public override void LoadOnce()
         {
             IsInit = true;
-            Observable.Start(async () => await GetInitData(categoryId, CancellationToken.None));
+            Observable.Start(async () => await GetInitData(categoryId, CancellationToken.None), RxApp.MainThreadScheduler);
         }
 
         async Task<Unit> GetInitData(string categoryId, CancellationToken ct)

@@ -210,7 +210,7 @@ namespace AppShopingCart
 
         public override void LoadOnce()
         {
-            Observable.Start(() => { }).InvokeCommand(LoadCommand);
+            Observable.Start(() => { }, RxApp.MainThreadScheduler).InvokeCommand(LoadCommand);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace AppShopingCart
 			System.Reactive.Linq.Observable.Start(async () =>
 			{
 				await LoadListTask(CancellationToken.None);
-			});
+			}, ReactiveUI.RxApp.MainThreadScheduler);
 		}
 
 		private async Task CopyListToCarTask(CancellationToken ct)

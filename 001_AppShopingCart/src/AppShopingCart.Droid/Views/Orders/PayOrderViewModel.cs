@@ -164,7 +164,7 @@ namespace AppShopingCart.Views.Orders
 
         public override void LoadOnce()
         {
-            Observable.Start(() => { }).Select(a => OrderKey).InvokeCommand(LoadOrderInformationCommand);
+            Observable.Start(() => { }, RxApp.MainThreadScheduler).Select(a => OrderKey).InvokeCommand(LoadOrderInformationCommand);
         }
     }
 }

@@ -74,7 +74,7 @@ namespace AppShopingCart.Tools
             StartGetMyLoyalty();
         }
 
-        private void StartGetMyLoyalty() => Observable.Start(() => { }).InvokeCommand(LoadCommand);
+        private void StartGetMyLoyalty() => Observable.Start(() => { }, RxApp.MainThreadScheduler).InvokeCommand(LoadCommand);
 
         private async Task LoadTask(CancellationToken ct)
         {

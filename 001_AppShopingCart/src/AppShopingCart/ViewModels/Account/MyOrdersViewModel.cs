@@ -161,7 +161,7 @@ namespace AppShopingCart
             Observable.Start(() =>
                       {
 
-                      }).InvokeCommand(LoadMyOrdersCommand);
+                      }, RxApp.MainThreadScheduler).InvokeCommand(LoadMyOrdersCommand);
         }
 
 

@@ -90,7 +90,7 @@ namespace AppShopingCart
             Observable.Start(() =>
             {
 
-            }).InvokeCommand(this, vm => vm.GetGondolasCommand);
+            }, RxApp.MainThreadScheduler).InvokeCommand(this, vm => vm.GetGondolasCommand);
         }
 
 

@@ -86,7 +86,7 @@ namespace AppShopingCart.Shop
             base.LoadOnce();
             Observable.Start(() =>
             {
-            }).InvokeCommand(LoadCommand);
+            }, RxApp.MainThreadScheduler).InvokeCommand(LoadCommand);
         }
 
         public override async Task OnAppearing()

@@ -138,7 +138,7 @@ namespace AppShopingCart.Shop
         {
             FirebaseAnalytics.LogEvent("add_coupon", "coupon_id", coupon);
 
-            Observable.Start(() => { })
+            Observable.Start(() => { }, RxApp.MainThreadScheduler)
                 .Select(a => coupon)
                 .Where(a => !string.IsNullOrWhiteSpace(a))
                 .InvokeCommand(ApplyCouponCommand);
@@ -173,7 +173,7 @@ namespace AppShopingCart.Shop
 
         public override void LoadOnce()
         {
-            Observable.Start(() => { })
+            Observable.Start(() => { }, RxApp.MainThreadScheduler)
                 .InvokeCommand(LoadCartPreviewCommand);
         }
 

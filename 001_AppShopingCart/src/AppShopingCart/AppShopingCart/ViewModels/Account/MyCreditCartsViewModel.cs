@@ -129,6 +129,7 @@ namespace AppShopingCart.Account
         private void InvokeLoadCreditCardCommand()
         {
             Observable.Start(() => { })
+                      .ObserveOn(RxApp.MainThreadScheduler)
                       .Do(X =>
                       {
                           MyCreditCards.Clear();

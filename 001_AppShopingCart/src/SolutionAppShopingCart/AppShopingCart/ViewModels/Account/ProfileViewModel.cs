@@ -94,7 +94,7 @@ namespace AppShopingCart.Account
 
         public override void LoadOnce()
         {
-            Observable.Start(() => { }).InvokeCommand(GetProfileCommand);
+            Observable.Start(() => { }, RxApp.MainThreadScheduler).InvokeCommand(GetProfileCommand);
         }
 
         public override async Task OnAppearing()

@@ -47,7 +47,7 @@ namespace AppShopingCart.Shop
             Observable.Start(() =>
             {
 
-            }).InvokeCommand(ViewModel.LoadTimeSlotCommand);
+            }, RxApp.MainThreadScheduler).InvokeCommand(ViewModel.LoadTimeSlotCommand);
         }
     }
 }

@@ -113,7 +113,7 @@ namespace AppShopingCart
 
         public override void LoadOnce()
         {
-            Observable.Start(() => { }).InvokeCommand(this, vm => vm.LoadOrderCommand);
+            Observable.Start(() => { }, RxApp.MainThreadScheduler).InvokeCommand(this, vm => vm.LoadOrderCommand);
         }
 
         public async Task<Unit> UpdateItemToCartTask(OrderItemObject Item, CancellationToken ct)

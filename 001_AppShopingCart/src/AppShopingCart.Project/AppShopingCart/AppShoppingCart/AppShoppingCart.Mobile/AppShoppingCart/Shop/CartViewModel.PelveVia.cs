@@ -296,7 +296,7 @@ namespace AppShopingCart.Shop
 
         public override async Task OnAppearing()
         {
-            Observable.Start(() => { }).InvokeCommand(this, vm => vm.LoadKartCommand);
+            Observable.Start(() => { }, RxApp.MainThreadScheduler).InvokeCommand(this, vm => vm.LoadKartCommand);
         }
 
         private async Task PromptForListName()
@@ -382,7 +382,7 @@ namespace AppShopingCart.Shop
         private void CuponUpdatedAction(string coupon)
         {
             Observable
-                .Start(() => { })
+                .Start(() => { }, RxApp.MainThreadScheduler)
                 .Select(a => coupon)
                 .Where(a => !string.IsNullOrWhiteSpace(a))
                 .InvokeCommand(ApplyCouponCommand);
