@@ -3,6 +3,7 @@ using AppShopingCart.Core.Models.Product;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
+using System.Globalization;
 using System.Reactive.Linq;
 using System.Windows.Input;
 
@@ -123,7 +124,7 @@ namespace AppShopingCart.Home
             IsFavorite = product.IsFavorite;
             int.TryParse(product.ProductTypeDecimal, out int ProductTypeDecimal);
             this.ProductTypeDecimal = ProductTypeDecimal;
-            this.ProductTypeStep = decimal.TryParse(product.ProductTypeStep, out decimal digit) ? digit : 1.0m;
+            this.ProductTypeStep = decimal.TryParse(product.ProductTypeStep, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal digit) ? digit : 1.0m;
             AllowBuy = true;
             if (IsOfferAvailable == false || IsVisible == false)
                 AllowBuy = false;
@@ -157,7 +158,7 @@ namespace AppShopingCart.Home
             int.TryParse(product.ProductTypeDecimal, out int ProductTypeDecimal);
             this.ProductTypeDecimal = ProductTypeDecimal;
             this.ProductTypeStep =
-                decimal.TryParse(product.ProductTypeStep, out decimal digit) ? digit : 1.0m;
+                decimal.TryParse(product.ProductTypeStep, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal digit) ? digit : 1.0m;
             AddToCartCommand = addCommand;
             ChangeQtyMinusCommand = QtyMinusCommand;
             ChangeQtyPlusCommand = QtyPlusCommand;
