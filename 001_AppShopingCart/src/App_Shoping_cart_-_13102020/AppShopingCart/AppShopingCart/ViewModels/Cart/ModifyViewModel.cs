@@ -360,7 +360,7 @@ namespace AppShopingCart
                                 {
                                     OrderId = _orderAction.OrderId.Encoded()
                                 };
-                                var task = _accountService.OrderCancel(rquest, ct);
+                                var task = _accountService.OrderCancel(rquest, CancellationToken.None);
                                 await DoRun(() => task);
                                 SendToBus(this, new SuccessfullMessage());
                             }
