@@ -52,7 +52,7 @@ namespace AppShopingCart.Account
         {
             try
             {
-                DoRun(async () =>
+                await DoRun(async () =>
                       {
                           MyCreditCards.Clear();
                           var items                 = await _accountService.GetMySaveCards(ct);

@@ -56,7 +56,7 @@ namespace AppShopingCart.Account
         {
             try
             {
-                DoRun(async () =>
+                await DoRun(async () =>
                 {
                     var response = await _accountService.GetProfile(ct);
                     Profile = response;
