@@ -124,7 +124,9 @@ namespace AppShopingCart.Shop
                 Price = Price,
                 Quantity = Quantity,
                 Minimum = Minimum,
-                ProductTypeId = ProductTypeId
+                ProductTypeId = ProductTypeId,
+                NotReplace = notReplace,
+                Notes = Comment
             };
         }
         #endregion
@@ -140,7 +142,7 @@ namespace AppShopingCart.Shop
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return CartId == null ? 0 : CartId.GetHashCode();
         }
     }
 }
