@@ -162,6 +162,11 @@ namespace AppShopingCart.Tests.Jobs
         {
             using var phone = AtCheckout();
             Assert.Contains("- 8:00 AM - 10:00 AM | Agotado", phone.Do("tap Elegir horario"));
+            phone.Do("select 8:00 AM - 10:00 AM");
+            var kept = phone.Do("tap Seleccionar"); // the sold-out slot is not taken
+            Assert.Contains(" 10:00 AM - 12:00 PM", kept);
+            Assert.DoesNotContain("8:00 AM", kept);
+            phone.Do("tap Elegir horario");
             phone.Do("pick picker " + Slot);
             Assert.DoesNotContain("Agotado", phone.Screen);
             phone.Do("select 2:00 PM - 4:00 PM");
