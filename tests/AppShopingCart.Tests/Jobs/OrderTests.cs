@@ -36,6 +36,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("Pedido # 100001 | 2024-04-20T10:15:00 | Pickup : 20/04/2024 10:00 AM - 12:00 PM | Estatus: Entregado | Monto: RD$ 775.00", screen);
             Assert.Contains("Pedido # 100000 | 2024-04-18T09:30:00 | Pickup : 19/04/2024 10:00 AM - 12:00 PM | Estatus: Pendiente | Monto: RD$ 625.00 | (Pagar)", screen);
             Assert.DoesNotContain("Monto: RD$ 775.00 | (Pagar)", screen);
+            Assert.Equal(2, screen.Split("Pedido # ").Length - 1); // each order once
         }
 
         // J28: "Seguimiento" and "Variaciones" open the site's page of that order (SHOP_SITE_URL) in a web view.
@@ -78,8 +79,11 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("[prompt: ] (invalid)", phone.Do("tap Comentario"));
             phone.Do("type Bien frías");
             phone.Do("tap Guardar");
-            phone.Do("type Buscar leche");
+            phone.Do("type Buscar arroz");
+            phone.WaitFor("Arroz Integral 2 Lb", 40);
+            phone.Do("type Buscar leche"); // a new term replaces the results shown
             phone.WaitFor("Leche Entera 1 L | RD$ 75.00", 40);
+            Assert.DoesNotContain("Arroz Integral", phone.Screen);
             phone.Do("tap button_add_to_cart");
             phone.Do("tap Pedido");
             phone.Do("tap button_arrow_right");
@@ -98,6 +102,21 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("¿Estás seguro de cancelar tu pedido?", phone.Do("tap Cancelar"));
             phone.Do("tap Si, deseo cancelar");
             Assert.Contains("Pedido # 100000 | 2024-04-18T09:30:00", phone.WaitFor("Estatus: Cancelado"));
+        }
+
+        // J30's error path: ShopApi refuses an order left with no items; the app says so instead of "fue modificado".
+        [Fact]
+        public void ModifyingAnOrderToNoItemsIsRefused()
+        {
+            using var phone = SignedIn("orders");
+            phone.Do("tap button_edit");
+            phone.WaitFor("Refresco De Cola 2 L");
+            phone.Do("tap button_remove");
+            phone.Do("tap button_remove");
+            phone.Do("tap Pedido");
+            var refused = phone.Do("tap Actualizar");
+            Assert.Contains("El pedido debe tener al menos un artículo.", refused);
+            Assert.DoesNotContain("fue modificado", refused);
         }
 
         // J25: pay a pending order: the pay button waits for 3 CVV digits; paid, the confirmation shows and "Pagar" is gone.
