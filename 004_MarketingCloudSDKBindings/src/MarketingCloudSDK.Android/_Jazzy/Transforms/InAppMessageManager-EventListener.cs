@@ -5,7 +5,7 @@ using MC = Com.Salesforce.Marketingcloud;
 namespace Com.Salesforce.Marketingcloud.Messages.Iam
 {
     [global::Android.Runtime.Register("com/salesforce/marketingcloud/messages/iam/InAppMessageManager$EventListener")]
-    public partial interface IInAppMessageManagerEventListener : global::Java.Lang.IObject
+    public partial interface IInAppMessageManagerEventListener : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable
     {
         [global::Android.Runtime.Register("didCloseMessage", "(Lcom/salesforce/marketingcloud/messages/iam/InAppMessage;)V", "GetDidCloseMessage_Lcom_salesforce_marketingcloud_messages_iam_InAppMessage_Handler")]
         void DidCloseMessage(MC.Messages.Iam.InAppMessage p0);

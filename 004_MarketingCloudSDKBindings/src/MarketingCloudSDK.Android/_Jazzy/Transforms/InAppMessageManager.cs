@@ -5,7 +5,7 @@ using MC = Com.Salesforce.Marketingcloud;
 namespace Com.Salesforce.Marketingcloud.Messages.Iam
 {
     [global::Android.Runtime.Register("com/salesforce/marketingcloud/messages/iam/InAppMessageManager")]
-    public partial interface IInAppMessageManager : global::Java.Lang.IObject
+    public partial interface IInAppMessageManager : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable
     {
         [global::Android.Runtime.Register("setInAppMessageListener", "(Lcom/salesforce/marketingcloud/messages/iam/InAppMessageManager$EventListener;)V", "GetSetInAppMessageListener_Lcom_salesforce_marketingcloud_messages_iam_InAppMessageManager_EventListener_Handler")]
         void SetInAppMessageListener(MC.Messages.Iam.IInAppMessageManagerEventListener p0);
