@@ -180,11 +180,3 @@ namespace Rg.Plugins.Popup.Extensions
         }
     }
 }
-
-namespace Plugin.Popup.Services
-{
-    // Only imported by the app's files (namespace must exist).
-    internal static class Placeholder
-    {
-    }
-}

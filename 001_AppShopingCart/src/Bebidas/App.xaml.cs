@@ -19,7 +19,7 @@ using Genesis.Logging;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
-using Plugin.Popup.Services;
+using Rg.Plugins.Popup.Services;
 using Splat;
 using System;
 using MvvmCore;
