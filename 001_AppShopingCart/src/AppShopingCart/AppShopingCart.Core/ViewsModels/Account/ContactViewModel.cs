@@ -53,7 +53,7 @@ namespace AppShopingCart
 
       _accountService = accountService;
 
-      SaveAddressCommand = ReactiveCommand.CreateFromTask(SaveAddressTask);
+      SaveAddressCommand = ReactiveCommand.CreateFromTask(SaveContactTask);
 
     }
     protected override void OnNavigatedTo(Parameters parameters)
@@ -66,7 +66,7 @@ namespace AppShopingCart
     {
       await base.OnAppearing();
     }
-    private async Task SaveAddressTask(CancellationToken ct)
+    private async Task SaveContactTask(CancellationToken ct)
     {
       try
       {

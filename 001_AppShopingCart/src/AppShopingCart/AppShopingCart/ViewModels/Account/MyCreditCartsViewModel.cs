@@ -43,7 +43,7 @@ namespace AppShopingCart.Account
             TotalReccord                 =  -1;
             MyCreditCards                =  new CustomObservableCollection<CreditCardItemObject>();
             LoadCreditCardsCommand       =  ReactiveCommand.CreateFromTask(LoadCreditCardsTask, Session.IsAuthenticated);
-            DeleteCCCommand              =  new Command<string>(async x => await DeleteAddrTask(x, CancellationToken.None));
+            DeleteCCCommand              =  new Command<string>(async x => await DeleteCreditCardTask(x, CancellationToken.None));
             CreditCardEditCommand        =  new Command<string>(async x => await CardEditTask(x, CancellationToken.None));
         }
 
@@ -68,7 +68,7 @@ namespace AppShopingCart.Account
             }
         }
 
-        async Task DeleteAddrTask(string CreditCartId, CancellationToken ct)
+        async Task DeleteCreditCardTask(string CreditCartId, CancellationToken ct)
         {
             var creditCardItem = MyCreditCards.FirstOrDefault(x => x.Id.Equals(CreditCartId));
             

@@ -18,7 +18,7 @@ namespace AppShopingCart.Account
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MyAddressesPage : ContentPage
     {
-        public IObservable<Core.Models.Account.Address> OrderSelectedObservable { get; set; }
+        public IObservable<Core.Models.Account.Address> AddressSelectedObservable { get; set; }
 
         public MyAddressesViewModel ViewModel { get; set; }
 
@@ -29,8 +29,8 @@ namespace AppShopingCart.Account
             this.BindingContext = ViewModel;
             ViewModel.NavigateTo();
 
-            OrderSelectedObservable = ViewModel.AddrSelected;
-            OrderSelectedObservable.Subscribe(c => {
+            AddressSelectedObservable = ViewModel.AddrSelected;
+            AddressSelectedObservable.Subscribe(c => {
                 EditAddressSelected(c);
             });
         }
