@@ -6,7 +6,7 @@ namespace AppShopingCart
     {
         #region DataTemplate
 
-        private DataTemplate CreateHambuguerMenuDataTemplateBalance()
+        private DataTemplate CreateLoyaltyDetailsTemplate()
             => new DataTemplate(() =>
             {
                 Label conceptLabel = new Label

@@ -33,7 +33,7 @@ namespace AppShopingCart
 			{
 				InitializeComponent();
 
-				CarritoPageCustomCell();
+				AddShoppingListItemTemplate();
 
 				Texts.Culture = LocalizationResourceManager.Current.CurrentCulture;
 
@@ -48,7 +48,7 @@ namespace AppShopingCart
 		}
 #endif
 		
-		private void CarritoPageCustomCell()
+		private void AddShoppingListItemTemplate()
 		{
 			Resources.Add("ItemTemplateCarritoCliente", new DataTemplate(() =>
 			{

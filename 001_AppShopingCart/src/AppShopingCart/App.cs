@@ -5,7 +5,7 @@ namespace AppShopingCart
 {
     public partial class App : Application
     {
-        private sealed partial class t
+        private sealed partial class OrderSummaryItemTemplate
         {
             internal object LoadDataTemplate()
             {

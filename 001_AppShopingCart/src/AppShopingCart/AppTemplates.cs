@@ -15,13 +15,13 @@ namespace AppShopingCart
         void AddItemTemplates()
         {
             Resources.Add("SelectIemTemplate", new DataTemplate(CreateSelectableOptionCell));
-            Resources.Add("MyLoyaltyDetailsTemplate", CreateHambuguerMenuDataTemplateBalance());
-            Resources.Add("MyOrdersItemTemplate", new DataTemplate(new t().LoadDataTemplate));
+            Resources.Add("MyLoyaltyDetailsTemplate", CreateLoyaltyDetailsTemplate());
+            Resources.Add("MyOrdersItemTemplate", new DataTemplate(new OrderSummaryItemTemplate().LoadDataTemplate));
             Resources.Add("ProductCategoriesItemTemplate", CreateHomeImageCardTemplate());
             Resources.Add("SubcategoriesItemTemplate", CreateHomeImageCardTemplate());
-            Resources.Add("ProductsItemTemplateSearch", new DataTemplate(new MenuOptionDataTemplate().LoadDataTemplate));
+            Resources.Add("ProductsItemTemplateSearch", new DataTemplate(new SearchHistoryItemTemplate().LoadDataTemplate));
             Resources.Add("NotificationsItemTemplate", CreateMessageTemplate());
-            CarritoPageCustomCell();
+            AddShoppingListItemTemplate();
             Resources.Add("MyShoppingListsItemTemplate", Resources["ItemTemplateCarritoCliente"]);
             Resources.Add("CartItemTemplateSelector", new CartItemTemplateSelector
             {

@@ -6,7 +6,7 @@ namespace AppShopingCart
 {
     public partial class App : Application
     {
-        private sealed class MenuOptionDataTemplate
+        private sealed class SearchHistoryItemTemplate
         {
             internal object LoadDataTemplate()
             {

@@ -9,7 +9,7 @@ namespace AppShopingCart.Shop
             global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(global::AppShopingCart.Shop.CartPage));
         }
 
-        private sealed class ic
+        private sealed class GroupHeaderTemplate
         {
             internal object[] parentValues;
 

@@ -77,7 +77,7 @@ namespace AppShopingCart.Shop
 			Grid.SetRow(itemsList, 1);
 			itemsList.SetBinding(ListView.ItemsSourceProperty, "Cart.Items");
 			itemsList.SetBinding(IsVisibleProperty, new Binding("TotalReccord", converter: GetResource<IValueConverter>("IntToBooleanDefaultFalse")));
-			itemsList.GroupHeaderTemplate = new DataTemplate(new ic { root = this }.LoadDataTemplate);
+			itemsList.GroupHeaderTemplate = new DataTemplate(new GroupHeaderTemplate { root = this }.LoadDataTemplate);
 
 			var listHeader = new StackLayout
 			{
