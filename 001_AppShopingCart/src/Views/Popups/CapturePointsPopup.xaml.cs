@@ -43,9 +43,9 @@ namespace AppShopingCart.Views.Popups
 
         void Button_Clicked(System.Object sender, System.EventArgs e)
         {
-            var sPoints = long.TryParse(entPoints.Text, out long points);
+            var isNumber = long.TryParse(entPoints.Text, out long points);
 
-            if (points < 100 || !sPoints)
+            if (points < 100 || !isNumber)
             {
                 UserDialogs.Instance.Alert("La cantidad de puntos indicados debe ser mayor o igual a 100 puntos, favor indique otra cantidad", "Aviso");
                 return;

@@ -79,7 +79,7 @@ namespace AppShopingCart
 
             addingHistoryAction = async (value) =>
             {
-               await AAddCartHistory(value);
+               await AddCartHistory(value);
             };
 
             DeleteCommandSearch = new Command<string>(async x =>
@@ -296,7 +296,7 @@ namespace AppShopingCart
             }
         }
 
-        public async Task AAddCartHistory(string productid)
+        public async Task AddCartHistory(string productid)
         {
             if (SearchTerm.Length > 0)
             {

@@ -176,7 +176,7 @@ namespace AppShopingCart.Account
         }
         private void documentTypeId_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var CODE = (sender as Picker)?.SelectedItem as ListBind;
+            var documentType = (sender as Picker)?.SelectedItem as ListBind;
 
             var behaviors = document.Behaviors.Count;
             if (behaviors.Equals(1))
@@ -184,7 +184,7 @@ namespace AppShopingCart.Account
                 document.Behaviors.RemoveAt(0);
             }
 
-            switch (CODE?.CODE)
+            switch (documentType?.CODE)
             {
                 case "c0ab48db16ee47729fd8d2bdd53d2530":
                     document.Keyboard = Keyboard.Numeric;
@@ -208,8 +208,8 @@ namespace AppShopingCart.Account
 
         private void pcfId_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var CODE = (sender as Picker)?.SelectedItem as ListBind;
-            if (CODE.CODE == "de7007ead15473715ac2b7a4a7a9bad0")
+            var invoiceType = (sender as Picker)?.SelectedItem as ListBind;
+            if (invoiceType.CODE == "de7007ead15473715ac2b7a4a7a9bad0")
             {
                 _documentTypeId = new List<ListBind>
              {

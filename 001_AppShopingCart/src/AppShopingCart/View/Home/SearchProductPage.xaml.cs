@@ -45,7 +45,7 @@ namespace AppShopingCart.Home
             if (item == null)
                 return;
 
-            ViewModel.AAddCartHistory(item.ProductId);
+            ViewModel.AddCartHistory(item.ProductId);
             Navigation.PushModalAsync(new NavigationPage(new ProductPage(item.ProductId)));
         }
 

@@ -20,7 +20,7 @@ namespace AppShopingCart.Account
             ViewModel.NavigateTo();
         }
 
-        private void EditCCSelected(CreditCardItemObject Address)
+        private void EditCCSelected(CreditCardItemObject creditCard)
         {
         }
 

@@ -86,8 +86,8 @@ namespace AppShopingCart.Views.Stores
                 if (_currentAddressId != ItemObject?.Id)
                 {
                     _currentAddressId = ItemObject.Id;
-                    var IsSelected = ExpressAddresses.FirstOrDefault(a => a.IsSelected);
-                    if (IsSelected != null) IsSelected.IsSelected = false;
+                    var previousSelected = ExpressAddresses.FirstOrDefault(a => a.IsSelected);
+                    if (previousSelected != null) previousSelected.IsSelected = false;
                     ExpressAddresses.FirstOrDefault(a => a.Id.Equals(_currentAddressId)).IsSelected =
                         true;
                 }
