@@ -75,11 +75,9 @@ namespace AppShopingCart.Views.Cash
             _cashRecipients = new List<CashRecipient>(cashRecipients).AsReadOnly();
 
             Total = cashRecipients.Sum(a => a.Amount);
-            var recipientObjects = cashRecipients
+            Items.AddRange(cashRecipients
                 .Select(a => CashRecipientObject.From(a))
-                .ToArray();
-
-            Items.AddRange(recipientObjects);
+                .ToArray());
         }
 
         public override async Task LoadOnceAsync()

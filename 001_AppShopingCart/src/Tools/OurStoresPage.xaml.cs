@@ -77,8 +77,7 @@ namespace AppShopingCart.Tools
 
         public void ShowErrorMessage(string message = null)
         {
-            var newMessage = string.IsNullOrWhiteSpace(message) ? AppResources.error_msj : message;
-            Dialog.ShowToast(newMessage);
+            Dialog.ShowToast(string.IsNullOrWhiteSpace(message) ? AppResources.error_msj : message);
         }
     }
 }

@@ -188,8 +188,7 @@ namespace AppShopingCart
 
         protected bool CanLoadMore()
         {
-            var result = ProductCollection.Count > 0 && ProductCollection.Count < _maxItemsLoad && Page != NextPage;
-            return result;
+            return ProductCollection.Count > 0 && ProductCollection.Count < _maxItemsLoad && Page != NextPage;
         }
 
         public async Task CheckKartTask(CancellationToken ct)

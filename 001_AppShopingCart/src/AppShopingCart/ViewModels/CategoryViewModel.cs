@@ -133,7 +133,7 @@ namespace AppShopingCart
                 if (string.IsNullOrEmpty(categoryId))
                     return Unit.Default;
 
-                var ok = await this.DoRun(async () =>
+                await this.DoRun(async () =>
                 {
                     var category = await _productService.GetCategory(categoryId);
                     if (category != null)

@@ -110,8 +110,7 @@ namespace AppShopingCart
                 listStates = new CustomObservableCollection<State>();
 
                 var result = await this.DoRun(() => _accountService.GetStates(string.Empty, String.Empty, ct));
-                var list = result?.Safe().Select(a => a).ToList();
-                listStates.AddRange(list);
+                listStates.AddRange(result?.Safe().ToList());
 
             }
             catch (Exception ex)

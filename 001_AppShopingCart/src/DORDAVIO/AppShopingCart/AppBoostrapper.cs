@@ -178,11 +178,9 @@ namespace AppShopingCart
                 Get<ISessionService>()));
 
 
-            var salesforceMarketmingService = DependencyService.Get<ISalesforceMarketingService>();
-            RegisterService<ISalesforceMarketingService>(salesforceMarketmingService);
+            RegisterService<ISalesforceMarketingService>(DependencyService.Get<ISalesforceMarketingService>());
 
-            var firebaseAnalyticsService = DependencyService.Get<IFirebaseAnalyticsService>();
-            RegisterService<IFirebaseAnalyticsService>(firebaseAnalyticsService);
+            RegisterService<IFirebaseAnalyticsService>(DependencyService.Get<IFirebaseAnalyticsService>());
         }
         #endregion
     }

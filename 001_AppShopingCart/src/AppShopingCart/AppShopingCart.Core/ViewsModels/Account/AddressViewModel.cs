@@ -165,8 +165,7 @@ namespace AppShopingCart
         else
         {
           IEnumerable<State> states = await this.DoRun(() => _accountService.GetStates(string.Empty, string.Empty, ct));
-          List<State> lista = states?.Safe().Select(a => a).ToList();
-          ListStates.AddRange(lista);
+          ListStates.AddRange(states?.Safe().ToList());
         }
 
 

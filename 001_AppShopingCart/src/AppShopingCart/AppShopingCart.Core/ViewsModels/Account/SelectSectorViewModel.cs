@@ -50,9 +50,7 @@ namespace AppShopingCart
     private async Task<Unit> GetData(string searchparams, CancellationToken ct)
     {
       Task<IEnumerable<Sector>> task = _accountService.GetSectors(stateId, searchparams, ct);
-      IEnumerable<Sector> obj = await this.DoRun(() => task);
-
-      Items.AddRange(obj);
+      Items.AddRange(await this.DoRun(() => task));
       return Unit.Default;
     }
   }

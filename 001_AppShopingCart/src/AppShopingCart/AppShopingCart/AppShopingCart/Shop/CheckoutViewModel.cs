@@ -196,7 +196,7 @@ namespace AppShopingCart.Shop
 
                 var cart = new Checkout
                 {
-                    Point= Convert.ToDecimal(Point),
+                    Point= Point,
                     FormPaymentId = CheckoutValue.FormPaymentId,
                     Payment = new CheckoutPayment
                     {

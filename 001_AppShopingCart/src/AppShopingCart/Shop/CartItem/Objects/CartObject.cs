@@ -71,7 +71,6 @@ namespace AppShopingCart.Shop
         /// </summary>
         public bool HasProductsWithNotifications()
         {
-            var cart = this.cart;
             return cart?.Items.Any(a => a.IsValid == false) ?? false;
         }
 
@@ -80,7 +79,6 @@ namespace AppShopingCart.Shop
         /// </summary>
         public bool HasDifferentShippingZone()
         {
-            var cart = this.cart;
             return cart?.Items.Select(a => a.distributionId).Distinct().Count() > 1;
         }
     }
