@@ -45,7 +45,7 @@ namespace AppShopingCart.Controls
             if (!(bindable is MyCartFloatingView me))
                 return;
 
-            me.Total = decimal.TryParse(newValue?.ToString(), out decimal a) ? a : 0.0m;
+            me.Total = decimal.TryParse(newValue?.ToString(), out decimal a) ? a : defaultValue;
         }
 
         private void GotoKart_Clicked(object sender, EventArgs e)

@@ -1,4 +1,4 @@
-// The app's own contracts that its pages, view models and the Android head use (the first commit names them, lacks them).
+// The app's own contracts that its pages, view models and the Android head use.
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -39,7 +39,6 @@ namespace AppShopingCart
             };
         }
 
-        [Obsolete("TASK#15564: Pruebas_Ponty")]
         private void HideLoadingAfterNavigation(object sender, NavigationEventArgs e)
         {
             var loader = DependencyService.Get<ILoader>();
