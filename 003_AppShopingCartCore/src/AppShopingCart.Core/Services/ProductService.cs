@@ -61,11 +61,11 @@ namespace AppShopingCart.Core.Services
         {
             ValidateInternet(true);
             int sortBy = sortedBy != null ? sortedBy.Value : 1;
-            ProductsByCategoryReponse response = await _productApi.GetProductsForCategory(permanent: Token,
+            ProductsByCategoryReponse response = await _productApi.GetProductsForCategory(token: Token,
                                                                                  idCategory: categoryId?.Encoded(),
                                                                                  hash: GetHash(false),
                                                                                  source: GetSource(),
-                                                                                 r: sortBy.Encoded(),
+                                                                                 sortBy: sortBy.Encoded(),
                                                                                  page: page.Encoded(),
                                                                                  cantidad: 60.Encoded());
 
@@ -94,10 +94,10 @@ namespace AppShopingCart.Core.Services
             ValidateInternet(true);
             int sortBy = sortedBy != null ? sortedBy.Value : 1;
 
-            ProductSpecialsReponse response = await _productApi.GetProductsSpecials(permanent: Token,
-                                                                                langId: GetSource(),
+            ProductSpecialsReponse response = await _productApi.GetProductsSpecials(token: Token,
+                                                                                source: GetSource(),
                                                                                 hash: GetHash(false),                                        
-                                                                                r: sortBy.Encoded(),
+                                                                                sortBy: sortBy.Encoded(),
                                                                                 page: page.Encoded(),
                                                                                 category: category);
 
@@ -123,12 +123,12 @@ namespace AppShopingCart.Core.Services
 
             string search = searchTerm?.Encoded();
             int sortBy = sortedBy != null ? sortedBy.Value : 1;
-            SearchProductsResponse response = await _productApi.SearchProducts(permanent: Token, 
+            SearchProductsResponse response = await _productApi.SearchProducts(token: Token, 
                                                                                keywordRaw: search, 
-                                                                               langId: GetSource(),
+                                                                               source: GetSource(),
                                                                                hash: GetHash(false), 
                                                                                page: page.Encoded(),
-                                                                               r: sortBy.Encoded(),
+                                                                               sortBy: sortBy.Encoded(),
                                                                                cantidad: limit.GetValueOrDefault().Encoded());
 
             response.ValidateResponse(throwInternetError: false);
@@ -164,9 +164,9 @@ namespace AppShopingCart.Core.Services
         {
             ValidateInternet(true);
 
-            ProductReponse response = await _productApi.GetProductDetails(permanent: Token,
+            ProductReponse response = await _productApi.GetProductDetails(token: Token,
                                                                           productId: productId.Encoded(),
-                                                                          langId: GetSource(),
+                                                                          source: GetSource(),
                                                                           hash: GetHash(false));
 
             response.ValidateResponse(throwInternetError: false);
