@@ -76,8 +76,7 @@ namespace AppShopingCart.Core.Services
 
         public IObservable<IEnumerable<Category>> GetCategoriesCached()
         {
-            var categories = _cachingService.GetSafeAsync(CacheKeys.GondolasKey, Enumerable.Empty<Category>()).ToObservable();
-            return categories;
+            return _cachingService.GetSafeAsync(CacheKeys.GondolasKey, Enumerable.Empty<Category>()).ToObservable();
 
         }
 

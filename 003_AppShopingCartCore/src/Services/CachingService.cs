@@ -67,11 +67,11 @@ namespace AppShopingCart.Core.Services
             return Task.CompletedTask;
         }
 
-        public Task Clear(string value)
+        public Task Clear(string key)
         {
             try
             {
-                SecureStorage.Remove(value);
+                SecureStorage.Remove(key);
             }
             catch (KeyNotFoundException)
             {

@@ -155,7 +155,7 @@ namespace AppShopingCart.Core.Extensions
                 ShippingRateType = dto.ShippingRateType,
                 Timeslot = dto.Timeslot,
                 ShippingRatesId =dto.ShippingRatesId,
-                LocationId = dto.LocationId,
+                LocationId = dto.LocationSlotId,
                 ShippingRate = dto.ShippingRate,
                 ClientFirstname = dto.ClientFirstName,
                 ClientLastname = dto.ClientLastName,

@@ -40,9 +40,7 @@ namespace AppShopingCart.Core.Services
         {
             ValidateInternet(true);
 
-            string key = GetHash(true);
-            string source = GetSource();
-            MyProductsResponse response = await _accountApi.GetMyProducts(Token, key, source);
+            MyProductsResponse response = await _accountApi.GetMyProducts(Token, GetHash(true), GetSource());
 
             response.ValidateResponse();
 
@@ -82,7 +80,7 @@ namespace AppShopingCart.Core.Services
         {
             ValidateInternet(true);
 
-            var saveResults = await _accountApi.Pickup(Token, GetHash(true), GetSource(), dto);
+            var saveResults = await _accountApi.SaveContact(Token, GetHash(true), GetSource(), dto);
 
 
             saveResults.ValidateResponse();
@@ -185,7 +183,7 @@ namespace AppShopingCart.Core.Services
 
             result.ValidateResponse();
 
-            var profile = result.Profile.ToDto();
+            var profile = result.Profile.ToProfile();
 
             profile.Loyalty = new Loyalty(result.loyalty);
             profile.Preference = new Preference(result.Preference);

@@ -10,7 +10,6 @@ using AppShopingCart.Core.Models.Setting;
 using AppShopingCart.Core.Services.Dto;
 using AppShopingCart.Core.Services.Request;
 using AppShopingCart.Core.Services.Response;
-using Newtonsoft.Json;
 using Refit;
 using Xamarin.Essentials;
 
@@ -80,11 +79,8 @@ namespace AppShopingCart.Core.Services
         {
             ValidateInternet();
 
-            var token = Token;
             var id = cartId.Encoded();
-            var hash = GetSource();
-            var hashMD5 = GetHash();
-            var response = await _cartApi.Remove(token, id, hash, hashMD5, "S", new CartItemRequest(id));
+            var response = await _cartApi.Remove(Token, id, GetSource(), GetHash(), "S", new CartItemRequest(id));
 
             response.ValidateResponse();
 
@@ -100,11 +96,8 @@ namespace AppShopingCart.Core.Services
         {
             ValidateInternet();
 
-            var token = Token;
             var id = cartId.Encoded();
-            var hash = GetSource();
-            var hashMD5 = GetHash();
-            var response = await _cartApi.Remove(token, id, hash, hashMD5, "F", new CartItemRequest(id));
+            var response = await _cartApi.Remove(Token, id, GetSource(), GetHash(), "F", new CartItemRequest(id));
 
             response.ValidateResponse();
 
@@ -254,8 +247,8 @@ namespace AppShopingCart.Core.Services
         {
             ValidateInternet();
 
-            var source1 = new CancellationTokenSource(40000);
-            var response = await _cartApi.Checkout(Token, GetSource(), GetHash(), source1.Token);
+            var timeout = new CancellationTokenSource(40000);
+            var response = await _cartApi.Checkout(Token, GetSource(), GetHash(), timeout.Token);
             response.ValidateResponse();
 
             return response.ToCartPreview();
@@ -396,7 +389,6 @@ namespace AppShopingCart.Core.Services
         {
             ValidateInternet();
 
-            var token = Token;
             var request = new ShippingRateRequest
             {
                 LocationId = LocationId,
@@ -406,7 +398,7 @@ namespace AppShopingCart.Core.Services
 
             };
 
-            var response = await _cartApi.ChangeShippingRate(token, GetSource(), GetHash(), request);
+            var response = await _cartApi.ChangeShippingRate(Token, GetSource(), GetHash(), request);
 
             response.ValidateResponse();
 
@@ -435,12 +427,12 @@ namespace AppShopingCart.Core.Services
             return response;
         }
 
-        public async Task<BaseResponse> PostOrderPending(string orderKey, string creditCardId, string creditCardCCV, string LocationId, CancellationToken ct)
+        public async Task<BaseResponse> PostOrderPending(string orderKey, string creditCardId, string creditCardCCV, string locationSlotId, CancellationToken ct)
         {
             ValidateInternet();
 
             var creditCartCVVEncoded = creditCardCCV.Encoded();
-            var orders = new OrderPaymentRequest()
+            var request = new OrderPaymentRequest()
             {
                 PaymentInformation = new PaymentInfo()
                 {
@@ -448,12 +440,10 @@ namespace AppShopingCart.Core.Services
                     CVV = creditCartCVVEncoded,
                     Id = creditCardId
                 },
-                LocationId = LocationId,
+                LocationSlotId = locationSlotId,
             };
 
-            var orderstring = JsonConvert.SerializeObject(orders);
-
-            var response = await _cartApi.OrderPayment(Token, orderKey, GetSource(), GetHash(), orders);
+            var response = await _cartApi.OrderPayment(Token, orderKey, GetSource(), GetHash(), request);
             response.ValidateResponse();
 
             return response;

@@ -103,13 +103,11 @@ namespace AppShopingCart.Core.Services
 
             response.ValidateResponse(throwInternetError: false);
 
-            ProductList list = new ProductList()
+            return new ProductList()
             {
                 ItemCount = response.Total,
                 Products = response?.Products.ToProducts(response.BaseImgUrl)
             };
-
-            return list;
 
         }
 
@@ -132,13 +130,11 @@ namespace AppShopingCart.Core.Services
                                                                                cantidad: limit.GetValueOrDefault().Encoded());
 
             response.ValidateResponse(throwInternetError: false);
-            ProductList list = new ProductList()
+            return new ProductList()
             {
                 ItemCount = response.Cantidad,
                 Products = response?.Products.ToProducts(response.BaseImgUrl)
             };
-
-            return list;
 
         }
 

@@ -34,7 +34,7 @@ namespace AppShopingCart.Core.Services
         Task<CartBaseResponse> ApplyCoupon(string token, [Header("source")] string source, [Header("client")] string client,[Body] CartCouponRequest coupon);
         
         [Post("/cart/add-history-search/{token}")]
-        Task<BaseResponse> AddCartHistory(string token, [Header("source")] string source, [Header("client")] string client, [Body] CartHistoryRequest coupon);
+        Task<BaseResponse> AddCartHistory(string token, [Header("source")] string source, [Header("client")] string client, [Body] CartHistoryRequest request);
 
         [Get("/checkout/{token}")]
         Task<CheckoutResponse> Checkout(string token, [Header("source")] string source, [Header("client")] string client, CancellationToken cancellationToken);
@@ -84,7 +84,7 @@ namespace AppShopingCart.Core.Services
         Task<OrdersResponseDto> OrderPayment(string token, string id, [Header("source")] string source, [Header("client")] string client);
 
         [Post("/account/order/{id}/payment/{token}")]
-        Task<BaseResponse> OrderPayment(string token, string id, [Header("source")] string source, [Header("client")] string client, [Body] OrderPaymentRequest shippingRate);
+        Task<BaseResponse> OrderPayment(string token, string id, [Header("source")] string source, [Header("client")] string client, [Body] OrderPaymentRequest request);
 
     }
 }

@@ -31,14 +31,14 @@ namespace AppShopingCart.Core.Services
         Task<KartResponse> AddListToCart(CancellationToken ct, string listId);
         Task<BaseResponse> ApplyCoupon(CancellationToken ct, string coupon);
         Task<IEnumerable<Notifications>> GetNotifications(CancellationToken ct);
-        Task<IEnumerable<TimeSlot>> GetTimeSlots(string shippingrateId, string date, string locationId, CancellationToken ct);
+        Task<IEnumerable<TimeSlot>> GetTimeSlots(string shippingrateId, string dateSlotId, string locationId, CancellationToken ct);
         Task<PickupSchedule> GetDateSlots(string shippingrateId, string locationId, CancellationToken ct);
         Task<CartFormPayments> GetFormPayments(CancellationToken ct);
         Task<CartShippingRate> GetShippingRates(CancellationToken ct);
         Task<BaseResponse> ChangeShippingRate(string LocationId, string PickupId, string AddressId, string shippingRateType, CancellationToken ct);
         Task<OrderConfirmationReponse> GetOrderConfirmation(string transactionCode, CancellationToken ct);
         Task<OrdersResponseDto> GetOrderPending(string orderKey, CancellationToken ct);
-        Task<BaseResponse> PostOrderPending(string orderKey, string creditCardId, string creditCardCCV, string LocationId, CancellationToken ct);
+        Task<BaseResponse> PostOrderPending(string orderKey, string creditCardId, string creditCardCCV, string locationSlotId, CancellationToken ct);
         Task<SubmitOrderResponse> CompleteQuanemexCashOrder(CashOrderPaymentRequest cashOrderRequest, CancellationToken ct);
         Task<CashCartFormPayment> GetCashCartFormPayment(CancellationToken ct);
         Task<BaseResponse> AddCartHistory(string productid, string search);

@@ -8,7 +8,7 @@ namespace AppShopingCart.Core.Services.Request
         public PaymentInfo PaymentInformation { get; set; }
 
         [JsonProperty("locationslotid")]
-        public string LocationId { get; set; }
+        public string LocationSlotId { get; set; }
     }
 
     public class PaymentInfo

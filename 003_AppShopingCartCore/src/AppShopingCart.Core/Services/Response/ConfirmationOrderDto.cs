@@ -82,7 +82,7 @@ namespace AppShopingCart.Core.Services.Response
         
         public decimal Balance { get; set; }
         [JsonProperty("locationslotid")]
-        public string LocationId { get; set; }
+        public string LocationSlotId { get; set; }
         [JsonProperty("ShippingRatesId")]
         public string ShippingRatesId { get; set; }
     }

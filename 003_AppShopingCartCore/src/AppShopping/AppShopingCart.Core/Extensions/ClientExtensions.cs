@@ -73,7 +73,7 @@ namespace AppShopingCart.Core.Extensions
             };
         }
 
-        public static Profile ToDto(this ProfileDto dto)
+        public static Profile ToProfile(this ProfileDto dto)
         {
             return new Profile
             {

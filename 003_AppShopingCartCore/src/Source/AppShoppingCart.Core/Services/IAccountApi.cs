@@ -37,9 +37,9 @@ namespace AppShopingCart.Core.Services
         Task<BaseResponse> ConfirmPassword(string token, [Header("source")] string source, [Header("prekey")] string prekey, [Header("confirmkey")] string confirmkey);
 
         [Post("/account/profile/new-password/{token}")]
-        Task<BaseResponse> Password(string token, [Header("source")] string source, [Header("client")] string client, [Body] PasswordDto clientDto);
+        Task<BaseResponse> Password(string token, [Header("source")] string source, [Header("client")] string client, [Body] PasswordDto passwordDto);
         [Post("/account/contact/{token}")]
-        Task<ContactResponse> Pickup(string token, [Header("client")] string client, [Header("source")] string source, [Body] ContactDto contactDto);
+        Task<ContactResponse> SaveContact(string token, [Header("client")] string client, [Header("source")] string source, [Body] ContactDto contactDto);
 
         [Get("/account/creditcard/{token}")]
         Task<CreditCardsResponse> GetMyCards(string token, [Header("source")] string source, [Header("client")] string client);
@@ -88,7 +88,7 @@ namespace AppShopingCart.Core.Services
         Task<BaseResponse> UpdateProfile(string token, [Header("source")] string source, [Header("client")] string client, [Body] ClientDto clientDto);
 
         [Post("/account/new-password/{token}")]
-        Task<BaseResponse> UpdatePassword(string token, [Header("source")] string source, [Header("client")] string client, [Body] PasswordDto clientDto);
+        Task<BaseResponse> UpdatePassword(string token, [Header("source")] string source, [Header("client")] string client, [Body] PasswordDto passwordDto);
 
         [Get("/account/profile/{document}/check-document/{token}")]
         Task<DocumentValidateResponse> CheckDocument(string token, [Header("document")] string document);

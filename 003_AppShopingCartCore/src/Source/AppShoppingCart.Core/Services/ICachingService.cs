@@ -11,6 +11,6 @@ namespace AppShopingCart.Core.Services
         Task<Account> GetUserAsync();
         Task<Account> SaveUserAsync(Account user);
         Task ClearAll();
-        Task Clear(string value);
+        Task Clear(string key);
     }
 }
