@@ -9,7 +9,7 @@ using Xunit;
 
 namespace AppShopingCart.Tests.Jobs
 {
-    // J1–J5: start and the remembered sign-in, the menu, sign in, register, recover password, sign out.
+    // Start and the remembered sign-in, the menu, sign in, register, recover password, sign out.
     public class AccountAccessTests
     {
         // A guest's home asks for the sign-in first (GondolaViewModel → GetHome → GetHash(true)): the login page shows.
@@ -26,7 +26,7 @@ namespace AppShopingCart.Tests.Jobs
             return phone.Do("type Contraseña " + password); // the password entry's return key runs LoginCommand
         }
 
-        // J1: a sign-in with "Recordarme" survives a restart of the app (SecureStorage); the menu then is the signed-in one.
+        // A sign-in with "Recordarme" survives a restart of the app (SecureStorage); the menu then is the signed-in one.
         [Fact]
         public void RestoresTheRememberedSignInAfterARestart()
         {
@@ -71,7 +71,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("[toolbar: Cerrar | Cerrar]\nMi carrito", Open("Mi carrito").Replace("\r", ""));
         }
 
-        // J2: a wrong password shows ShopApi's message; the right one gives the signed-in menu and the cart amount
+        // A wrong password shows ShopApi's message; the right one gives the signed-in menu and the cart amount
         // kept on the server; without "Recordarme" the next start is a guest's again.
         [Fact]
         public void SignsInWithTheRightPasswordOnly()
@@ -92,7 +92,7 @@ namespace AppShopingCart.Tests.Jobs
             phone.WaitFor("¿Olvidaste tu contraseña?");
         }
 
-        // J3: states and sectors from ShopApi, the masked cédula, the password confirmation; then the new account signs in.
+        // States and sectors from ShopApi, the masked cédula, the password confirmation; then the new account signs in.
         [Fact]
         public void RegistersAnAccountThatCanSignIn()
         {
@@ -121,7 +121,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("LUIS DÍAZ", phone.Do("menu"));
         }
 
-        // J4: an empty user gets the app's message; a known one ShopApi's answer, and the page closes.
+        // An empty user gets the app's message; a known one ShopApi's answer, and the page closes.
         [Fact]
         public void RecoversThePassword()
         {
@@ -138,7 +138,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("Iniciar sesión", screen);
         }
 
-        // J5: sign out asks first; "No" keeps the session, "Sí" gives the guest menu and forgets the remembered user.
+        // Sign out asks first; "No" keeps the session, "Sí" gives the guest menu and forgets the remembered user.
         [Fact]
         public void SignsOutAfterTheConfirmation()
         {

@@ -3,11 +3,11 @@ using Xunit;
 
 namespace AppShopingCart.Tests.Jobs
 {
-    // J13–J16: the cart, its coupon, saving it as a list and the lists, on the phone against ShopApi.
+    // The cart, its coupon, saving it as a list and the lists, on the phone against ShopApi.
     // The seeded list "Compra semanal" (Arroz Selecto 1 x RD$245, Leche Entera 2 x RD$75) fills the cart: RD$395.
     public class CartTests
     {
-        // Signs in as the demo user and copies "Compra semanal" into the cart from its page (J16's copy).
+        // Signs in as the demo user and copies "Compra semanal" into the cart from its page (as the lists test does).
         static Phone SignedInWithList()
         {
             var phone = Phone.SignedIn();
@@ -25,7 +25,7 @@ namespace AppShopingCart.Tests.Jobs
             return phone.WaitFor("(Proceder a pagar)");
         }
 
-        // J13: items grouped by where they ship from, paying below the minimum refused, quantity, "no sustituir" and
+        // Items grouped by where they ship from, paying below the minimum refused, quantity, "no sustituir" and
         // the comment (kept by ShopApi: seen after a restart), remove one, empty the cart.
         [Fact]
         public void CartEditsItemsAndRefusesPayingBelowTheMinimum()
@@ -62,7 +62,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("El carrito está vacío.", phone.Do("tap Si"));
         }
 
-        // J14: ShopApi's coupon lowers the totals; an unknown one shows ShopApi's message.
+        // ShopApi's coupon lowers the totals; an unknown one shows ShopApi's message.
         [Fact]
         public void CouponChangesTheTotalsAndAnUnknownOneIsRefused()
         {
@@ -82,7 +82,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("RD$ 355.50", cart);
         }
 
-        // J15: the cart saved under a name shows in "Mis listas"; an empty name keeps the popup open with its error.
+        // The cart saved under a name shows in "Mis listas"; an empty name keeps the popup open with its error.
         [Fact]
         public void CartSavedAsAListShowsInMyLists()
         {
@@ -101,7 +101,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("- Despensa del mes | 2 Articulos | RD$ 395.00", phone.Do("select Mis listas"));
         }
 
-        // J16: a list opens with its items and copies into the cart (the floating total); a list is deleted.
+        // A list opens with its items and copies into the cart (the floating total); a list is deleted.
         [Fact]
         public void MyListsOpenCopyToTheCartAndDelete()
         {

@@ -21,7 +21,7 @@ using Xunit;
 
 namespace AppShopingCart.Tests.Jobs
 {
-    // J6–J12: home, categories, product, quick add, favourites, specials, search.
+    // Home, categories, product, quick add, favourites, specials, search.
     // Splat's locator is shared by the process: the classes that register into it run one at a time.
     [Collection("Splat")]
     public class CatalogueTests
@@ -31,7 +31,7 @@ namespace AppShopingCart.Tests.Jobs
             Locator.CurrentMutable.RegisterConstant<IDialogService>(new DialogService());
         }
 
-        // J6: categories, delivery badge and cart total; a paid pickup order offers the arrival check-in.
+        // Categories, delivery badge and cart total; a paid pickup order offers the arrival check-in.
         [Fact]
         public void HomeShowsCategoriesBadgeTotalAndCheckIn()
         {
@@ -50,7 +50,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("opened: whatsapp://send?phone=+15555550100&text=Llegué mi pedido es 100002", phone.Do("tap Check-in"));
         }
 
-        // J7: a category's products, sorting, sub-categories, scrolling adds nothing twice.
+        // A category's products, sorting, sub-categories, scrolling adds nothing twice.
         [Fact]
         public void CategoryListsSortsAndOpensSubcategories()
         {
@@ -69,7 +69,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.DoesNotContain("Arroz", sub);
         }
 
-        // J8: specs, add to cart (cart total), favourite kept by ShopApi, update of a product already in the cart.
+        // Specs, add to cart (cart total), favourite kept by ShopApi, update of a product already in the cart.
         [Fact]
         public void ProductDetailAddsUpdatesAndMarksFavourite()
         {
@@ -100,7 +100,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("Total\nRD$ 1,185.00", updated);
         }
 
-        // J9: quick add, quantity and remove from a product list (the specials); below the minimum: the app's message.
+        // Quick add, quantity and remove from a product list (the specials); below the minimum: the app's message.
         [Fact]
         public void ListItemsAddChangeAndRemove()
         {
@@ -119,7 +119,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("- Arroz Integral 2 Lb | RD$ 135.00 | RD$ 120.00 | (button_add_to_cart)", removed);
         }
 
-        // J10: "Comprar nuevamente" from the seeded order and the favourites grouped by category.
+        // "Comprar nuevamente" from the seeded order and the favourites grouped by category.
         [Fact]
         public void MyProductsShowsBuyAgainAndFavourites()
         {
@@ -132,7 +132,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("- Leche Entera 1 L", mine);
         }
 
-        // J11: the specials, sorted by price, then filtered by a category (from the home's categories) that the sorting keeps.
+        // The specials, sorted by price, then filtered by a category (from the home's categories) that the sorting keeps.
         [Fact]
         public void SpecialsAreSortedAndFiltered()
         {
@@ -153,7 +153,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.DoesNotContain("Refresco", filtered);
         }
 
-        // J12: search from the toolbar; results and the term kept in the history; a term nothing matches: the app's message.
+        // Search from the toolbar; results and the term kept in the history; a term nothing matches: the app's message.
         [Fact]
         public void SearchFindsProducts()
         {
@@ -167,7 +167,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("\"xyzw\"", phone.Do("type Buscar xyzw"));
         }
 
-        // The minimum quantity: list items (J9) and the product page (J8) refuse to go below it.
+        // The minimum quantity: list items and the product page refuse to go below it.
         [Fact]
         public void QuantityNeverGoesBelowTheMinimum()
         {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace AppShopingCart.Tests.Jobs
 {
-    // J17–J24: delivery mode from the home header, and the checkout with its selectors, on the phone against ShopApi.
+    // Delivery mode from the home header, and the checkout with its selectors, on the phone against ShopApi.
     // Seeded: pickup at Tienda Churchill, no pickup contact, address "Casa" (Naco, express), card 1111, 1500 points.
     public class CheckoutTests
     {
@@ -52,7 +52,7 @@ namespace AppShopingCart.Tests.Jobs
             return phone;
         }
 
-        // J17: the header's selector saves each mode in ShopApi; the header shows it, also after a restart.
+        // The header's selector saves each mode in ShopApi; the header shows it, also after a restart.
         [Fact]
         public void DeliveryModeFromTheHomeHeader()
         {
@@ -74,7 +74,7 @@ namespace AppShopingCart.Tests.Jobs
             phone.WaitFor("Express en Casa");
         }
 
-        // J18 (+J23's valid amount): the preview, the validators' messages, then an order that ShopApi creates, all paid
+        // The preview, the validators' messages, then an order that ShopApi creates, all paid
         // with points (no card charged).
         [Fact]
         public void CheckoutShowsWhatIsMissingThenCreatesTheOrder()
@@ -112,7 +112,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("Puntos disponibles: 735", phone.Do("tap Proceder a pagar"));
         }
 
-        // J19: the shipping-rate selector (pickup store, delivery, express) and the home-delivery address reach the checkout
+        // The shipping-rate selector (pickup store, delivery, express) and the home-delivery address reach the checkout
         // and ShopApi; an express order needs no time slot.
         [Fact]
         public void ShippingRateStoreAndAddressReachTheCheckout()
@@ -137,7 +137,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("- PEDIDO  100002 | Express | Calle Gustavo Mejía Ricart 54", phone.Do("tap Realizar pedido"));
         }
 
-        // J20: a new contact added from the popup, then chosen in it.
+        // A new contact added from the popup, then chosen in it.
         [Fact]
         public void PickupContactIsAddedAndChosen()
         {
@@ -156,7 +156,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("Recoge: María Gómez", phone.Do("tap Aplicar Pickup"));
         }
 
-        // J21: ShopApi's dates and slots; a sold-out slot is marked; the chosen one shows in the checkout.
+        // ShopApi's dates and slots; a sold-out slot is marked; the chosen one shows in the checkout.
         [Fact]
         public void DateAndTimeSlotAreChosen()
         {
@@ -173,7 +173,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains(Slot + " 2:00 PM - 4:00 PM", phone.Do("tap Seleccionar"));
         }
 
-        // J22: a new card through CardValidator (a wrong number first), then picking the saved one again.
+        // A new card through CardValidator (a wrong number first), then picking the saved one again.
         [Fact]
         public void CardIsAddedThenAnotherPicked()
         {
@@ -195,7 +195,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("Tarjeta: XXXX-XXXX-XXXX-1111", phone.Do("tap Agregar tarjeta"));
         }
 
-        // J23: the popup's limits: under 100, above the balance, above the order amount.
+        // The popup's limits: under 100, above the balance, above the order amount.
         [Fact]
         public void PointsOutsideTheLimitsAreRefused()
         {
@@ -209,7 +209,7 @@ namespace AppShopingCart.Tests.Jobs
             }
         }
 
-        // J24: the confirmation lists each order ShopApi created, with its code, shipping and slot.
+        // The confirmation lists each order ShopApi created, with its code, shipping and slot.
         [Fact]
         public void ConfirmationListsEachOrder()
         {

@@ -6,8 +6,8 @@ using Xunit;
 
 namespace AppShopingCart.Tests.Jobs
 {
-    // J38–J42: loyalty points, notifications, our stores, the information pages, WhatsApp help and the pickup check-in.
-    // J43 (LocationPage) has no test: its menu entry FinderShop is in no menu group, so nothing opens it.
+    // Loyalty points, notifications, our stores, the information pages, WhatsApp help and the pickup check-in.
+    // LocationPage has no test: its menu entry FinderShop is in no menu group, so nothing opens it.
     [Collection("Splat")]
     public class InfoTests
     {
@@ -24,7 +24,7 @@ namespace AppShopingCart.Tests.Jobs
             return phone;
         }
 
-        // J38: a guest asks by card and document (the page's checks first, then ShopApi's answer); signed in, the
+        // A guest asks by card and document (the page's checks first, then ShopApi's answer); signed in, the
         // profile's card shows with its EAN-13 barcode.
         [Fact]
         public void ShowsLoyaltyPoints()
@@ -52,7 +52,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("- Compra en Tienda Churchill | 2024-04-20 | 500 | 1500", card);
         }
 
-        // J39: the home's message line and the cart's both open the notifications from ShopApi.
+        // The home's message line and the cart's both open the notifications from ShopApi.
         [Fact]
         public void OpensNotificationsFromHomeAndCart()
         {
@@ -70,7 +70,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("- Delivery Express", phone.WaitFor("- Ofertas De La Semana"));
         }
 
-        // J40: picking a store shows its detail; its phone and WhatsApp go to the device.
+        // Picking a store shows its detail; its phone and WhatsApp go to the device.
         [Fact]
         public void PicksAStoreAndCallsIt()
         {
@@ -82,7 +82,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("opened: whatsapp://send?phone=+15555550101&text=", phone.Do("tap +15555550101"));
         }
 
-        // J41: each information entry opens its page of the site (SHOP_SITE_URL).
+        // Each information entry opens its page of the site (SHOP_SITE_URL).
         [Fact]
         public void OpensTheInformationPagesOfTheSite()
         {
@@ -94,7 +94,7 @@ namespace AppShopingCart.Tests.Jobs
             }
         }
 
-        // J42: the home toolbar's WhatsApp help; after a paid pickup order, the home's check-in line sends its code.
+        // The home toolbar's WhatsApp help; after a paid pickup order, the home's check-in line sends its code.
         [Fact]
         public void HandsWhatsAppMessagesToTheDevice()
         {

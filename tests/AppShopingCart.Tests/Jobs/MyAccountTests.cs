@@ -14,11 +14,11 @@ using Xunit;
 
 namespace AppShopingCart.Tests.Jobs
 {
-    // J31–J37: pickup contacts, addresses, cards, my account, edit profile, change password, cancel the account.
+    // Pickup contacts, addresses, cards, my account, edit profile, change password, cancel the account.
     [Collection("Splat")]
     public class MyAccountTests
     {
-        // J32: an empty new address gets AddressValidator's messages; the saved one is edited, then deleted after its confirmation.
+        // An empty new address gets AddressValidator's messages; the saved one is edited, then deleted after its confirmation.
         [Fact]
         public void EditsAndDeletesAnAddress()
         {
@@ -41,7 +41,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.DoesNotContain("Casa de Ana", screen);
         }
 
-        // J33: a card is added (after the form's own message for empty fields), edited and deleted with its confirmation.
+        // A card is added (after the form's own message for empty fields), edited and deleted with its confirmation.
         [Fact]
         public void AddsEditsAndDeletesCards()
         {
@@ -69,7 +69,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.DoesNotContain("XXXX-XXXX-XXXX-1111", phone.WaitFor("toast: Tarjeta eliminada."));
         }
 
-        // J31: from the checkout's contact list a pickup contact is added; a wrong cédula gets the app's own message.
+        // From the checkout's contact list a pickup contact is added; a wrong cédula gets the app's own message.
         [Fact]
         public void AddsAPickupContactFromTheCheckout()
         {
@@ -102,7 +102,7 @@ namespace AppShopingCart.Tests.Jobs
             phone.WaitFor("- Hermana | Rosa Pérez");
         }
 
-        // J34–J35: my account shows ShopApi's points and balances; the profile is edited there (the cédula checked first).
+        // My account shows ShopApi's points and balances; the profile is edited there (the cédula checked first).
         [Fact]
         public void ShowsTheAccountAndEditsTheProfile()
         {
@@ -125,7 +125,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("Ana María Pérez", phone.WaitFor("Ana María"));
         }
 
-        // J36: the page's checks, ShopApi's answer for a wrong current password, then the new password at the next sign-in.
+        // The page's checks, ShopApi's answer for a wrong current password, then the new password at the next sign-in.
         [Fact]
         public void ChangesThePassword()
         {
@@ -157,7 +157,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("ANA", phone.Do("menu"));
         }
 
-        // J37: "Eliminar cuenta" waits for the password and the reason; then the account is gone and the app is back at its root.
+        // "Eliminar cuenta" waits for the password and the reason; then the account is gone and the app is back at its root.
         [Fact]
         public void CancelsTheAccount()
         {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace AppShopingCart.Tests.Jobs
 {
-    // J25–J30: my orders (ShopApi seeds 100001 delivered and 100000 pending, unpaid), tracking and variations,
+    // My orders (ShopApi seeds 100001 delivered and 100000 pending, unpaid), tracking and variations,
     // buy again, modify and cancel, pay a pending order; Quanemex Cash.
     [Collection("Splat")]
     public class OrderTests
@@ -27,7 +27,7 @@ namespace AppShopingCart.Tests.Jobs
             return phone;
         }
 
-        // J27: the third home tab lists the client's orders (group 0) with status and amount; only the unpaid one offers "Pagar".
+        // The third home tab lists the client's orders (group 0) with status and amount; only the unpaid one offers "Pagar".
         [Fact]
         public void MyOrdersListsTheClientsOrders()
         {
@@ -39,7 +39,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Equal(2, screen.Split("Pedido # ").Length - 1); // each order once
         }
 
-        // J28: "Seguimiento" and "Variaciones" open the site's page of that order (SHOP_SITE_URL) in a web view.
+        // "Seguimiento" and "Variaciones" open the site's page of that order (SHOP_SITE_URL) in a web view.
         [Fact]
         public void TrackingAndVariationsOpenTheOrdersSitePages()
         {
@@ -52,7 +52,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("web: " + phone.ServerUrl + "/site/mobile/variation/o-100001", phone.WaitFor("web: "));
         }
 
-        // J29: buy again asks first, then puts the order's items in the cart and opens it.
+        // Buy again asks first, then puts the order's items in the cart and opens it.
         [Fact]
         public void BuyAgainPutsTheOrdersItemsInTheCart()
         {
@@ -64,7 +64,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("RD$ 775.00", cart);
         }
 
-        // J30: modify the pending order (remove an item; quantity, "no sustituir" and comment of another; add a product
+        // Modify the pending order (remove an item; quantity, "no sustituir" and comment of another; add a product
         // found by search; another time slot) and save; opened again it shows the changes; then cancel it, confirmed.
         [Fact]
         public void ModifyThenCancelAPendingOrder()
@@ -104,7 +104,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("Pedido # 100000 | 2024-04-18T09:30:00", phone.WaitFor("Estatus: Cancelado"));
         }
 
-        // J30's error path: ShopApi refuses an order left with no items; the app says so instead of "fue modificado".
+        // Modifying an order, its error path: ShopApi refuses an order left with no items; the app says so instead of "fue modificado".
         [Fact]
         public void ModifyingAnOrderToNoItemsIsRefused()
         {
@@ -119,7 +119,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.DoesNotContain("fue modificado", refused);
         }
 
-        // J25: pay a pending order: the pay button waits for 3 CVV digits; paid, the confirmation shows and "Pagar" is gone.
+        // Pay a pending order: the pay button waits for 3 CVV digits; paid, the confirmation shows and "Pagar" is gone.
         [Fact]
         public void PaysAPendingOrderByCard()
         {
@@ -135,7 +135,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.DoesNotContain("(Pagar)", phone.WaitFor("Pedido # 100000"));
         }
 
-        // J26: Quanemex Cash: an empty form gets the validator's messages; two recipients, paid by card, make the cash order.
+        // Quanemex Cash: an empty form gets the validator's messages; two recipients, paid by card, make the cash order.
         [Fact]
         public void BuysQuanemexCashForTwoRecipients()
         {
@@ -192,7 +192,7 @@ namespace AppShopingCart.Tests.Jobs
             }
         }
 
-        // J25's error path: with no card left (deleted in "Mis tarjetas") paying says a card is needed, and nothing is paid.
+        // Paying an order, its error path: with no card left (deleted in "Mis tarjetas") paying says a card is needed, and nothing is paid.
         [Fact]
         public void PayingWithoutACardAsksForOne()
         {

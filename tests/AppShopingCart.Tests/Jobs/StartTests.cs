@@ -5,7 +5,7 @@ namespace AppShopingCart.Tests.Jobs
 {
     public class StartTests
     {
-        // J1: the app starts on LoadPage, which hands over to the root page with the home tabs; the home asks a guest
+        // The app starts on LoadPage, which hands over to the root page with the home tabs; the home asks a guest
         // to sign in first, and behind it stand the gondola tab and the guest menu.
         [Fact]
         public void StartsOnTheHomeTabsWithTheGuestMenu()
