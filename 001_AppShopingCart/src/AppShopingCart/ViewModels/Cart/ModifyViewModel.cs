@@ -223,7 +223,7 @@ namespace AppShopingCart
                             Action = "update"
                         };
 
-                        await DoRun(() => _accountService.OrderItemModify(_orderAction.OrderId, Order.TmpKey, request, ct));
+                        await DoRun(() => _accountService.OrderItemModify(_orderAction.OrderId, Order.TmpKey, request, CancellationToken.None));
                     }
                     catch
                     {
