@@ -120,10 +120,10 @@ namespace AppShopingCart.Home
             Minimum = product.Minimum;
             ProductTypeId = product.ProductTypeId;
             Information = product.Description;
-            InCartDisplay = GetDecimalQuantityFormatted(InCart);
             IsFavorite = product.IsFavorite;
             int.TryParse(product.ProductTypeDecimal, out int ProductTypeDecimal);
             this.ProductTypeDecimal = ProductTypeDecimal;
+            InCartDisplay = GetDecimalQuantityFormatted(InCart);
             this.ProductTypeStep = decimal.TryParse(product.ProductTypeStep, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal digit) ? digit : 1.0m;
             AllowBuy = true;
             if (IsOfferAvailable == false || IsVisible == false)
@@ -154,9 +154,9 @@ namespace AppShopingCart.Home
             InCart = product.InCart;
             Minimum = product.Minimum;
             ProductTypeId = product.ProductTypeId;
-            InCartDisplay = GetDecimalQuantityFormatted(InCart);
             int.TryParse(product.ProductTypeDecimal, out int ProductTypeDecimal);
             this.ProductTypeDecimal = ProductTypeDecimal;
+            InCartDisplay = GetDecimalQuantityFormatted(InCart);
             this.ProductTypeStep =
                 decimal.TryParse(product.ProductTypeStep, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal digit) ? digit : 1.0m;
             AddToCartCommand = addCommand;

@@ -167,7 +167,7 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("\"xyzw\"", phone.Do("type Buscar xyzw"));
         }
 
-        // The minimum quantity: list items and the product page refuse to go below it.
+        // The minimum quantity: list items and the product page refuse to go below it; quantities show in the product's decimal places.
         [Fact]
         public void QuantityNeverGoesBelowTheMinimum()
         {
@@ -182,6 +182,8 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Equal("3", item.InCartDisplay);
             Assert.True(item.ChangeQty);
             var pound = new ProductItem(cheese);
+            Assert.Equal("0.5", pound.InCartDisplay); // in the product's own decimal places
+            Assert.Equal("0.5", new ProductItem(cheese, null).InCartDisplay); // as a category's list builds it
             lists.ChangeQty(pound, 1);
             Assert.Equal("1.0", pound.InCartDisplay);
 
