@@ -75,7 +75,7 @@ namespace AppShopingCart.Tests.Jobs
         }
 
         // The preview, the validators' messages, then an order that ShopApi creates, all paid
-        // with points (no card charged).
+        // with points (no card charged); the order's modify page names who picks it up.
         [Fact]
         public void CheckoutShowsWhatIsMissingThenCreatesTheOrder()
         {
@@ -101,9 +101,16 @@ namespace AppShopingCart.Tests.Jobs
             Assert.Contains("Total: RD$0.00", phone.WaitFor("Puntos aplicados: 765"));
             var done = phone.Do("tap Realizar pedido");
             Assert.Contains("Gracias por su compra!", done);
-            Assert.Contains("PEDIDO  100002 | Pickup", done);
+            Assert.Contains("PEDIDO  100002 | Pickup | Tienda Churchill Av. Winston Churchill 1099, Santo Domingo", done);
 
             phone.Do("tap Continuar Comprando");
+            phone.Do("tap Mis pedidos");
+            phone.WaitFor("Pedido # 100002");
+            phone.Do("tap button_edit");
+            phone.WaitFor("Aceite De Soya");
+            Assert.Contains("Quien Recoge\nJuan Pérez\n", phone.Do("tap Pedido"));
+            phone.Do("tap Cerrar");
+            phone.Do("tap Góndola");
             phone.Do("tap Hogar");
             phone.Do("select Licuadora");
             phone.Do("tap Agregar");
@@ -209,7 +216,7 @@ namespace AppShopingCart.Tests.Jobs
             }
         }
 
-        // The confirmation lists each order ShopApi created, with its code, shipping and slot.
+        // The confirmation lists each order ShopApi created, with its code, shipping, store or address, and slot.
         [Fact]
         public void ConfirmationListsEachOrder()
         {
@@ -224,7 +231,7 @@ namespace AppShopingCart.Tests.Jobs
             phone.Do("tap Usar esta Dirección");
             phone.Do("type CVV 123");
             var done = phone.Do("tap Realizar pedido");
-            Assert.Contains("- PEDIDO  100002 | Pickup | " + DateTime.Today.AddDays(2).ToString("dd/MM/yyyy") + " 2:00 PM - 4:00 PM", done);
+            Assert.Contains("- PEDIDO  100002 | Pickup | Tienda Churchill Av. Winston Churchill 1099, Santo Domingo | " + DateTime.Today.AddDays(2).ToString("dd/MM/yyyy") + " 2:00 PM - 4:00 PM", done);
             Assert.Contains("- PEDIDO  100003 | Delivery a domicilio | Calle Gustavo Mejía Ricart 54", done);
             Assert.Contains("== Góndola", phone.Do("tap Continuar Comprando"));
         }

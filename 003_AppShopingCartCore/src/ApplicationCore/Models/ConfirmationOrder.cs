@@ -32,8 +32,8 @@ namespace AppShopingCart.Core.Models.Order
 			this.Codigo = dto.Codigo;
 			this.HasPendingBalance = (dto.Aprobado == 0);
 			this.Balance = dto.Balance;
-			this.FormattedAddress = dto.ShippingRate.Equals("P") 
-				? dto.Location + " " + dto.Location
+			this.FormattedAddress = "P".Equals(dto.ShippingRateType) 
+				? dto.Location + " " + dto.LocationAddress
 				: dto.ShippingAddress + " " + dto.ShippingAddress2 + " " + dto.ShippingSector + " " + dto.ShippingState;
 			this.Timeslot = dto.Timeslot;
 			this.ShippingRate = dto.ShippingRate;

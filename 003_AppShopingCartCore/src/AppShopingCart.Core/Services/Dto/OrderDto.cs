@@ -29,10 +29,10 @@ namespace AppShopingCart.Core.Services.Dto
 		[JsonProperty("client_first_name")]
 		public string ClientFirstname { get; set; }
 
-		[JsonProperty("pickup_first_name")]
+		[JsonProperty("pickup_last_name")]
 		public string PickupLastname { get; set; }
 
-		[JsonProperty("pickup_last_name")]
+		[JsonProperty("pickup_first_name")]
 		public string PickupFirstname { get; set; }
 
 		[JsonProperty("pickup_documentType")]
