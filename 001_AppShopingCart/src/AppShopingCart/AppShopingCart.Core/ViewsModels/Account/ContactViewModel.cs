@@ -104,6 +104,7 @@ namespace AppShopingCart
         ShowLoading = true;
         task = _accountService.SaveContact(contact, ct);
         var response = await this.DoRun(() => task);
+        if (response == null) return;
         Dialog.ShowToast(response.Message.StripHTML());
         this.SendToBus(this, new RegisterSuccessfully());
 
