@@ -34,11 +34,11 @@ namespace AppShopingCart
       GetDataCommand = ReactiveCommand.CreateFromTask<string, Unit>(GetData);
       this.WhenAnyValue(x => x.Search)
           .Throttle(TimeSpan.FromSeconds(.5))
+          .ObserveOn(RxApp.MainThreadScheduler)
           .Do(x =>
           {
             Items.Clear();
           })
-          .ObserveOn(RxApp.MainThreadScheduler)
           .InvokeCommand(GetDataCommand);
     }
 
